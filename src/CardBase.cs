@@ -761,7 +761,7 @@ namespace StudyProf_3._0
         /// <param name="_dueOnly">specify that only cards are retrieved that are really due.</param>
         /// <param name="_excludeMarkedCards">specifies whether or not flagged cards should appear in the result</param>
         /// <returns></returns>
-        public HashSet<int> Database_GetAllCards(bool _dueOnly, bool _excludeMarkedCards, bool _excludeTrashed, bool _newAndUnfamiliarCardsOnly)
+        public HashSet<int> Database_GetAllCards(bool _dueOnly = false, bool _excludeMarkedCards = false, bool _excludeTrashed = false, bool _newAndUnfamiliarCardsOnly = false)
         {
             //returns a HashSet of all flashcard IDs that meet the given requirements. 
             //create target card ID list
@@ -952,7 +952,7 @@ namespace StudyProf_3._0
         /// </summary>
         /// <param name="_thisCard"></param>
         /// <returns></returns>
-        public bool FlashCard_Update(FlashCard _thisCard, bool _bolUpdateModificationDate)
+        public bool FlashCard_Update(FlashCard _thisCard, bool _bolUpdateModificationDate = false)
         {
             DataRow cardRow = CardsDataSet.Tables["FlashCards"].Rows.Find(_thisCard.ID);
 
@@ -1659,7 +1659,7 @@ namespace StudyProf_3._0
         /// </summary>
         /// <param name="_strTagName"></param>
         /// <returns></returns>
-        public int Tags_FindIDByName(string _strTagName, string _strTagDescription, bool _bolCreateNewIfNotExist)
+        public int Tags_FindIDByName(string _strTagName, string _strTagDescription, bool _bolCreateNewIfNotExist = true)
         {
             DataView dataView = new DataView(CardsDataSet.Tables["Tags"]);
             dataView.RowFilter = "Name='" + _strTagName + "'";
@@ -2497,7 +2497,7 @@ namespace StudyProf_3._0
             return null;
         }
 
-        public HashSet<int> Unit_GetAllCards(int _thisUnitID, bool _bolDueCardsOnly, bool _excludeMarkedCards, bool _bolNewCardsOnly)
+        public HashSet<int> Unit_GetAllCards(int _thisUnitID, bool _bolDueCardsOnly = false, bool _excludeMarkedCards = false, bool _bolNewCardsOnly = false)
         {
             //this method returns the IDs of all non-trashed cards in a unit. It is capable of filtering due, new and none-flagged cards.
             
@@ -2708,7 +2708,7 @@ namespace StudyProf_3._0
         /// Returns a hashset of all media with their id.
         /// </summary>
         /// <returns></returns>
-        public HashSet<int> Media_GetAll(bool _includeTrash)
+        public HashSet<int> Media_GetAll(bool _includeTrash = true)
         {
             DataView dataView = new DataView(CardsDataSet.Tables["Media"]);
             if (!_includeTrash)
@@ -3048,7 +3048,7 @@ namespace StudyProf_3._0
             return intCardID;
         }
 
-        public bool Medium_Update(Medium _thisMedium, bool _bolUpdateModificationDateToCurrentTime)
+        public bool Medium_Update(Medium _thisMedium, bool _bolUpdateModificationDateToCurrentTime = false)
         {
             DataRow drResult = CardsDataSet.Tables["Media"].Rows.Find(_thisMedium.ID);
 
