@@ -1,0 +1,66 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace StudyProf_3._0
+{
+    /// <summary>
+    /// Shows errors to the user. Created with the main form; from then on, exceptions that no
+    /// code of the UI thread catches come here as well (Application.ThreadException) and the
+    /// program goes on running.
+    /// </summary>
+    class ExceptionHandler
+    {
+        private frmMain frmMainHandle = null;
+
+        internal ExceptionHandler(frmMain _frmMain)
+        {
+            frmMainHandle = _frmMain;
+            Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
+        }
+
+        private void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            Handle("Unhandled exception.", e.Exception, frmMainHandle, false, true);
+        }
+
+        /// <summary>
+        /// Shows _strMessage and, when given, the exception's message. _bolSilent skips the dialog
+        /// and only writes to the trace. _bolShowDetails adds the exception's type and stack trace,
+        /// for errors of the program or the system; the callers pass false for a setup cancelled
+        /// by the user and for a missing file of the installation. The program is not ended here;
+        /// the callers decide how to go on.
+        /// </summary>
+        internal void Handle(string _strMessage, Exception _ex, frmMain _owner, bool _bolSilent, bool _bolShowDetails)
+        {
+            string _strText = _strMessage;
+            if (_ex != null)
+            {
+                _strText += Environment.NewLine + Environment.NewLine + _ex.Message;
+                if (_bolShowDetails)
+                    _strText += Environment.NewLine + Environment.NewLine + _ex.ToString();
+            }
+
+            System.Diagnostics.Trace.WriteLine(_strMessage + ((_ex != null) ? Environment.NewLine + _ex.ToString() : ""));
+            if (_bolSilent)
+                return;
+
+            string _strCaption = Application.ProductName;
+            try
+            {
+                if (_owner != null && _owner.ResMan != null)
+                    _strCaption = _owner.ResMan.GetString("strCore_Error") ?? _strCaption;
+            }
+            catch (Exception)
+            {
+            }
+
+            // The main form stays hidden during start-up, so it is only used as the owner once it
+            // is visible.
+            if (_owner != null && !_owner.IsDisposed && _owner.Visible)
+                MessageBox.Show(_owner, _strText, _strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                MessageBox.Show(_strText, _strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+}
