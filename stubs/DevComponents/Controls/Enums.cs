@@ -1,17 +1,16 @@
 // Stand-in for the enumerations of the DevComponents DotNetBar control suite used by the program,
-// plus the namespaces the program names in a `using` without using a type of them.
+// plus the namespaces the program names in a `using` without using a type of them (each needs a
+// type to exist in the compiled library, hence the internal markers).
 using System;
 
-namespace DevComponents { }
-namespace DevComponents.AdvGridView { }
-namespace DevComponents.DotNetBar.Rendering { }
-namespace DevComponents.DotNetBar.Ribbon { }
-namespace DevComponents.DotNetBar.Super { }
-namespace DevComponents.DotNetBar.SuperGrid { }
-namespace DevComponents.DotNetBar.SuperGrid.Style { }
-namespace DevComponents.DotNetBar.TabStrip { }
-namespace DevComponents.DotNetBar.Validator { }
-namespace DevComponents.WinForms.Drawing { }
+namespace DevComponents.AdvGridView { internal static class NamespaceMarker { } }
+namespace DevComponents.DotNetBar.Rendering { internal static class NamespaceMarker { } }
+namespace DevComponents.DotNetBar.Ribbon { internal static class NamespaceMarker { } }
+namespace DevComponents.DotNetBar.Super { internal static class NamespaceMarker { } }
+namespace DevComponents.DotNetBar.SuperGrid.Style { internal static class NamespaceMarker { } }
+namespace DevComponents.DotNetBar.TabStrip { internal static class NamespaceMarker { } }
+namespace DevComponents.DotNetBar.Validator { internal static class NamespaceMarker { } }
+namespace DevComponents.WinForms.Drawing { internal static class NamespaceMarker { } }
 
 namespace DevComponents.AdvTree
 {
