@@ -8,11 +8,9 @@ using System.Windows.Forms;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar.Controls;
 using System.IO.Compression;
-using StudyProf_3._0.Classes;
 using DevComponents.DotNetBar.Rendering;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.SuperGrid;
-using HTMLConverter;
 
 namespace StudyProf_3._0
 {

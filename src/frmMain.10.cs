@@ -24,7 +24,7 @@ namespace StudyProf_3._0
         /// Mutable state for each app mode, grouped by area. Every member is a struct, so assigning
         /// one to a local copies it, and changes made to the copy never reach the stored field.
         /// </summary>
-        public struct App
+        public partial struct App
         {
             /// <summary>
             /// Grid cell styles for ordinary and due rows, each with an alternate style for every
@@ -257,7 +257,9 @@ namespace StudyProf_3._0
             Database,
             Study,
             MediaArchive,
-            Schedule
+            Schedule,
+            Setup,
+            Sounding
         }
         public enum bidirectionalShowFirst
         {

@@ -388,7 +388,7 @@ namespace StudyProf_3._0
             {
                 DataGridViewImageColumn column = new DataGridViewImageColumn(false);
                 column.Name = "StatusIcon";
-                column.Width = this.intAutoSaveAfter;
+                column.Width = intAutoSaveAfter;
                 column.HeaderText = "";
                 column.ToolTipText = this.ResMan.GetString("strMedia_ImageCol_StatusIcon");
                 column.DefaultCellStyle.NullValue = null;
@@ -468,14 +468,14 @@ namespace StudyProf_3._0
                     // _intDataGridViewMaxWidth, minus the row headers, the vertical scrollbar and
                     // a 0x18 (24 pixel) margin. Each visible fixed-width column is then subtracted
                     // from it.
-                    int num = ((Math.Min(this._intDataGridViewMaxWidth, this.dgvMedia.Width) - (this.dgvMedia.RowHeadersVisible ? this.dgvMedia.RowHeadersWidth : 0)) - SystemInformation.VerticalScrollBarWidth) - 0x18;
+                    int num = ((Math.Min(_intDataGridViewMaxWidth, this.dgvMedia.Width) - (this.dgvMedia.RowHeadersVisible ? this.dgvMedia.RowHeadersWidth : 0)) - SystemInformation.VerticalScrollBarWidth) - 0x18;
                     Dictionary<string, int> dictionary = new Dictionary<string, int>();
                     dictionary.Add("ID", 0x28);
                     dictionary.Add("Title", 200);
-                    dictionary.Add("ModificationDate", this.intTrialCardsMax);
-                    dictionary.Add("Type", this.intTrialCardsMax);
-                    dictionary.Add("CreationDate", this.intTrialCardsMax);
-                    dictionary.Add("FileSize", this.intTrialCardsMax);
+                    dictionary.Add("ModificationDate", intTrialCardsMax);
+                    dictionary.Add("Type", intTrialCardsMax);
+                    dictionary.Add("CreationDate", intTrialCardsMax);
+                    dictionary.Add("FileSize", intTrialCardsMax);
                     foreach (KeyValuePair<string, int> current in dictionary)
                     {
                         if (this.dgvMedia.Columns[current.Key].Visible)
@@ -502,7 +502,7 @@ namespace StudyProf_3._0
             this.btnFTSStart.Enabled = false;
             this.btnFTSCancel.Enabled = true;
             this.progbarFTS.Value = 0;
-            this.progbarFTS.Maximum = this.intTrialCardsMax;
+            this.progbarFTS.Maximum = intTrialCardsMax;
             this.progbarFTS.Show();
             this.lblFTSStatus.Text = this.ResMan.GetString("strDatabase_Searching");
             this.lblFTSStatus.Location = new Point(0x214, 0x3d);

@@ -14,37 +14,6 @@ namespace StudyProf_3._0
 {
     public partial class frmMain : Office2007RibbonForm
     {
-    
-        public const int intTrialCardsMax = 100;
-        public const int intNewsItemsMax = 10;
-        private const int _intDataGridViewMaxWidth = 1200;
-
-        #region "Object Definitions"
-
-        private Bar barStatus;
-        internal AdvTree DataTreeView;
-        internal Node NodeUnits;
-        public WebBrowser webbrowser;
-        private ButtonItem btnctxAddToUnit;
-        public DataGridViewX dgvDatabase;
-        private ExpandablePanel panelDatabaseFilter;
-        private StudyProf_3._0.SearchPanel dbSearchPanel;
-        private LabelItem lblStats;
-        private ExpandablePanel panelFullTextSearch;
-        private ButtonItem btnctxTaggingAdd;
-        private ButtonItem btnctxTaggingRemove;
-        private DevComponents.DotNetBar.LabelX lblDeskToolTip;
-
-        #endregion
-
-        #region "General Definitions"
-
-        public ResourceManager ResMan;
-
-        public App MyApp;
-
-        public CardBase MyCardBase;
-        #endregion
 
 
         #region "Module: Database"

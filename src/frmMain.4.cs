@@ -867,10 +867,10 @@ namespace StudyProf_3._0
                 string _newTitle = ResMan.GetString("strDesk_NewFlashCard");
                 using (frmInputBox TitlePrompt = new frmInputBox())
                 {
-                    // The prompt text depends on the action: OnClick, OnDemand, or any other
+                    // The prompt text depends on the action: OnClick, OnNew, or any other
                     // action, which uses the before-saving text.
                     TitlePrompt.lblPrompt.Text = (_onAction == TitlePromptAction.OnClick) ?
-                        ResMan.GetString("strDesk_PromptForTitle") : (_onAction == TitlePromptAction.OnDemand) ? ResMan.GetString("strDesk_PromptForTitleNew") : ResMan.GetString("strDesk_PromptForTitleBeforeSaving");
+                        ResMan.GetString("strDesk_PromptForTitle") : (_onAction == TitlePromptAction.OnNew) ? ResMan.GetString("strDesk_PromptForTitleNew") : ResMan.GetString("strDesk_PromptForTitleBeforeSaving");
                     TitlePrompt.txtInput.Text = _newTitle;
                     if (TitlePrompt.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using mshtml;
 using System.IO;
 using DevComponents.DotNetBar;
-using StudyProf_3._0.My;
 using DevComponents.AdvTree;
 using StudyProf_3._0;
 using Microsoft.Win32;
@@ -604,8 +603,8 @@ namespace StudyProf_3._0
 				dateInputSchedule.Value = scheduleItem.Date;
 				txtScheduleSubject.Text = scheduleItem.Name;
 				txtScheduleDescription.Text = scheduleItem.Description;
-				// Combo index 0 is Deadline and index 1 is every other type.
-				cmbScheduleType.SelectedIndex = (scheduleItem.Type == CardBase.ScheduleItem.ScheduleItemTypes.Deadline) ? 0 : 1;
+				// Combo index 0 is a task and index 1 an event.
+				cmbScheduleType.SelectedIndex = (scheduleItem.Type == CardBase.ScheduleTypes.Task) ? 0 : 1;
 
 				if (scheduleItem.UnitID != -1) {
 					cmbTreeScheduleUnit.SelectedNode = MyCardBase.Units_Folders_SelectNodeFromUnitID(scheduleItem.UnitID, nodeScheduleUnitBase);

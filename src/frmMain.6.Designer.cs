@@ -706,18 +706,21 @@ namespace StudyProf_3._0
             this.btnFontBold.Image = global::StudyProf_3._0.Properties.Resources.boldhs;
             this.btnFontBold.Name = "btnFontBold";
             resources.ApplyResources(this.btnFontBold, "btnFontBold");
+            this.btnFontBold.Click += new System.EventHandler(this.btnFontBold_Click);
             // 
             // btnFontItalic
             // 
             this.btnFontItalic.Image = global::StudyProf_3._0.Properties.Resources.ItalicHS;
             this.btnFontItalic.Name = "btnFontItalic";
             resources.ApplyResources(this.btnFontItalic, "btnFontItalic");
+            this.btnFontItalic.Click += new System.EventHandler(this.btnFontItalic_Click);
             // 
             // btnFontUnderline
             // 
             this.btnFontUnderline.Image = global::StudyProf_3._0.Properties.Resources.underline_new;
             this.btnFontUnderline.Name = "btnFontUnderline";
             resources.ApplyResources(this.btnFontUnderline, "btnFontUnderline");
+            this.btnFontUnderline.Click += new System.EventHandler(this.btnFontUnderline_Click);
             // 
             // itemPanelModuleTitle
             // 

@@ -15,7 +15,6 @@ using System.Net.NetworkInformation;
 using System.Security.AccessControl;
 using System.Security.Permissions;
 using System.Text;
-using System.Windows;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
@@ -627,7 +626,7 @@ namespace StudyProf_3._0
                                     System.DateTime.Now.Hour, 
                                     "-", 
                                     System.DateTime.Now.Minute, 
-                                    this.strExtension_BackupComplete
+                                    strExtension_BackupComplete
                                 });
                                 text = System.IO.Path.Combine(this.MyApp.Paths.User_BackupBase, text2);
                             }
@@ -647,7 +646,7 @@ namespace StudyProf_3._0
                                         System.DateTime.Now.Hour, 
                                         "-", 
                                         System.DateTime.Now.Minute, 
-                                        this.strExtension_BackupComplete
+                                        strExtension_BackupComplete
                                     });
                                     text = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop), text2);
                                 }
@@ -657,7 +656,7 @@ namespace StudyProf_3._0
                                     try
                                     {
                                         saveFileDialog.AddExtension = true;
-                                        saveFileDialog.DefaultExt = this.strExtension_BackupComplete;
+                                        saveFileDialog.DefaultExt = strExtension_BackupComplete;
                                         saveFileDialog.OverwritePrompt = true;
                                         saveFileDialog.CheckPathExists = true;
                                         saveFileDialog.DereferenceLinks = true;

@@ -159,7 +159,7 @@ namespace StudyProf_3._0
                 if (_bolAndNew)
                 {
                     modDesk_HTMLDoc_PrepareNew(StudyProf_3._0.Properties.Settings.Default.intDeskTemplateDefault);
-                    this.modDesk_PromptForTitle(false, frmMain.TitlePromptAction.OnNew);
+                    this.modDesk_PromptForTitle(false, TitlePromptAction.OnNew);
                     return true;
                 }
                     this.modDesk_PropertyGrid_Update();

@@ -107,7 +107,7 @@ namespace StudyProf_3._0
         #region "navbtnMedia_Click"
         private void navbtnMedia_Click(object sender, EventArgs e)
         {
-            App_ModeChange(appModes.MediaArchive, LoadData: false, Badges_Calculate: false);
+            App_ModeChange(appModes.MediaArchive);
         }
         #endregion
 
@@ -312,7 +312,7 @@ namespace StudyProf_3._0
 
             switch (MyApp.Study.FlashCard.currentSideShown)
             {
-                case FlashCard.CardSides.Front:
+                case FlashCard.CardSide.Front:
                     string strURLFlashCardFront = "file:///" + MyApp.Paths.User_CardBase + "\\" + MyApp.Study.FlashCard.FrontFilePath;
                     webbrowserStudy.Navigate(strURLFlashCardFront);
                     break;
@@ -534,7 +534,7 @@ namespace StudyProf_3._0
             }
             else if (dgvMedia.Columns[e.ColumnIndex].Name.Equals("ID"))
             {
-                if ((int)dgvMedia.Rows[e.RowIndex].Cells["Status"].Value == (int)CardBase.MediumFlagReasons.None)
+                if ((int)dgvMedia.Rows[e.RowIndex].Cells["Status"].Value == (int)CardBase.MediumFlagReasons.OK)
                 {
                     int intMediumType = Convert.ToInt32(dgvMedia.Rows[e.RowIndex].Cells["Type"].Value);
 
@@ -664,7 +664,7 @@ namespace StudyProf_3._0
                 // boxed int and not, for example, a numeric string.
                 int intUnitID = (int)DataTreeView.SelectedNode.Tag;
                 MyCardBase.Unit_Delete(intUnitID);
-                App_GUI_Units_Load();
+                App_GUI_Units_Load(false);
 
             }
             else
@@ -744,7 +744,7 @@ namespace StudyProf_3._0
             }
             catch { }
 
-            modDesk_HTMLDoc_CaretPos_Update();
+            modDesk_HTMLDoc_CaretPos_Update("app_action");
             App_RibbonsAndButtons_RefreshState();
 
         }
@@ -773,7 +773,7 @@ namespace StudyProf_3._0
                 // When the user cancels the save prompt (the method returns false), navigation
                 // stops and the dirty card stays loaded. If prompting is turned off, the code
                 // moves on without asking.
-                if ((Settings.Default.bolDoNotPromptForSavingOnDirtyCard == false) && (this.modDesk_FlashCard_PromptForSaving(_bolAbortOperationOnCancel: true) == false))
+                if ((MyApp.PromptSessionDefaults.DeskPromptForSave.bolSuppress == false) && (this.modDesk_FlashCard_PromptForSaving(_bolAllowCancel: true) == false))
                 {
                     return;
                 }
@@ -785,8 +785,8 @@ namespace StudyProf_3._0
             // load-to-desk step picks up exactly that card.
             dgvDatabase.Rows[0].Selected = true;
 
-            // The refresh is forced so the card loads even if the same row was already selected.
-            modDatabase_CurrentlySelectedCard_LoadToDesk(_bolForceRefresh: true);
+            // The call comes from the desk, so the card loads although Database is not the mode.
+            modDatabase_CurrentlySelectedCard_LoadToDesk(_bolLoadFromDesk: true);
         }
         #endregion
         #region "btnPreviousArticle_Click"
@@ -818,10 +818,7 @@ namespace StudyProf_3._0
             // PROMT CHECK FOR SAVING ---------------
             if ((MyApp.currentMode == appModes.Desk) && (MyApp.Desk.FlashCard != null) && (MyApp.Desk.FlashCard.IsDirty == true))
             {
-                // This check uses the session prompt default, while btnFirstArticle_Click checks
-                // the saved setting bolDoNotPromptForSavingOnDirtyCard. Keep that in mind when
-                // changing either one.
-                if ((MyApp.PromptSessionDefaults.DeskPromptForSave.bolSuppress == false) && (this.modDesk_FlashCard_PromptForSaving(_bolAbortOperationOnCancel: true) == false))
+                if ((MyApp.PromptSessionDefaults.DeskPromptForSave.bolSuppress == false) && (this.modDesk_FlashCard_PromptForSaving(_bolAllowCancel: true) == false))
                 {
                     return;
                 }
@@ -831,7 +828,7 @@ namespace StudyProf_3._0
             dgvDatabase.ClearSelection();
             dgvDatabase.Rows[intTargetRow].Selected = true;
 
-            modDatabase_CurrentlySelectedCard_LoadToDesk(_bolForceRefresh: true);
+            modDatabase_CurrentlySelectedCard_LoadToDesk(_bolLoadFromDesk: true);
         }
         #endregion
         #region "btnLastArticle_Click"
@@ -845,7 +842,7 @@ namespace StudyProf_3._0
             // PROMT CHECK FOR SAVING ---------------
             if ((MyApp.currentMode == appModes.Desk) && (MyApp.Desk.FlashCard != null) && (MyApp.Desk.FlashCard.IsDirty == true))
             {
-                if ((MyApp.PromptSessionDefaults.DeskPromptForSave.bolSuppress == false) && (this.modDesk_FlashCard_PromptForSaving(_bolAbortOperationOnCancel: true) == false))
+                if ((MyApp.PromptSessionDefaults.DeskPromptForSave.bolSuppress == false) && (this.modDesk_FlashCard_PromptForSaving(_bolAllowCancel: true) == false))
                 {
                     return;
                 }
@@ -857,7 +854,7 @@ namespace StudyProf_3._0
             // is a valid index.
             dgvDatabase.Rows[dgvDatabase.Rows.Count - 1].Selected = true;
 
-            modDatabase_CurrentlySelectedCard_LoadToDesk(_bolForceRefresh: true);
+            modDatabase_CurrentlySelectedCard_LoadToDesk(_bolLoadFromDesk: true);
         }
         #endregion
 
@@ -1033,19 +1030,19 @@ namespace StudyProf_3._0
         #region "btnctxMarkingSet_Click"
         private void btnctxMarkingSet_Click(object sender, EventArgs e)
         {
-            modDatabase_CurrentlySelectedCards_SetMarking(bolToggleInsteadOfSwitchOn: false, bolSetMarking: true);
+            modDatabase_CurrentlySelectedCards_SetMarking(_toggle: false, _setMarking: true);
         }
         #endregion
         #region "btnctxUnmarkCards_Click"
         private void btnctxUnmarkCards_Click(object sender, EventArgs e)
         {
-            modDatabase_CurrentlySelectedCards_SetMarking(bolToggleInsteadOfSwitchOn: false, bolSetMarking: false);
+            modDatabase_CurrentlySelectedCards_SetMarking(_toggle: false, _setMarking: false);
         }
         #endregion
         #region "btnctxToggleMarking_Click"
         private void btnctxToggleMarking_Click(object sender, EventArgs e)
         {
-            modDatabase_CurrentlySelectedCards_SetMarking(bolToggleInsteadOfSwitchOn: true, bolSetMarking: false);
+            modDatabase_CurrentlySelectedCards_SetMarking(_toggle: true, _setMarking: false);
         }
         #endregion
 
@@ -1118,7 +1115,7 @@ namespace StudyProf_3._0
                         // The app switches to the Database mode and the Search view first, so the
                         // full-text search panel exists and is visible before its fields are
                         // filled.
-                        this.App_ModeChange(appModes.Database, LoadData: true, Badges_Calculate: false);
+                        this.App_ModeChange(appModes.Database);
                         modDatabase_View_Change(databaseViews.Search);
 
                         //Dim search settings, build them....
@@ -1198,7 +1195,7 @@ namespace StudyProf_3._0
         #region "btnCardsDueCount_Click"
         private void btnCardsDueCount_Click(object sender, EventArgs e)
         {
-            this.App_ModeChange(appModes.Database, LoadData: true, Badges_Calculate: false);
+            this.App_ModeChange(appModes.Database);
             modDatabase_View_Change(databaseViews.DueCards);
         }
         #endregion

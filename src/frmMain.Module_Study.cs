@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using StudyProf_3._0.SQL;
 using Ionic.Zip;
 using Ionic.Zlib;
 using DevComponents.AdvTree;
@@ -497,7 +496,7 @@ namespace StudyProf_3._0
         /// </summary>
         private void modStudy_FlashCard_ZoomApply(int _intFactor)
         {
-            _intFactor = Math.Min(Math.Max(_intFactor, (int)this.intNewsItemsMax), 300);
+            _intFactor = Math.Min(Math.Max(_intFactor, (int)intNewsItemsMax), 300);
 
             // do the zooming
             string strFactor = "zoom: " + _intFactor.ToString() + "%";

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using StudyProf_3._0.SQL;
 using Ionic.Zip;
 using Ionic.Zlib;
 using DevComponents.AdvTree;

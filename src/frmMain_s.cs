@@ -195,12 +195,12 @@ namespace StudyProf_3._0
         /// When a new tag is to be created, the dialog opens on its second tab. The tag list is
         /// reloaded after the dialog closes, whatever result it returned.
         /// </summary>
-        private void App_Dialog_TagsManager(bool _bolCreateNew)
+        private void App_Dialog_TagsManager(bool _bolQuickAddMode = false)
         {
             using (frmTagsManager _MyFrm = new frmTagsManager())
             {
                 _MyFrm.frmMainHandle = this;
-                if (_bolCreateNew == true) { _MyFrm.TabControl.SelectedTabIndex = 1; }
+                if (_bolQuickAddMode == true) { _MyFrm.TabControl.SelectedTabIndex = 1; }
                 _MyFrm.ShowDialog(this);
             }
             App_GUI_Tags_Load();
@@ -455,7 +455,7 @@ namespace StudyProf_3._0
             }
         }
 
-        public void App_Dialog_DataExchange(string _strImportFile, int _intExportUnitID)
+        public void App_Dialog_DataExchange(string _strImportFile = "", int _intExportUnitID = -1)
         {
             // Trial users are stopped before the dialog opens once the card limit is exceeded.
             // Unlocked copies skip the check.
@@ -632,7 +632,7 @@ namespace StudyProf_3._0
         }
 
         // preselectedFilePath is used when used coming from Desk.modDesk_HTMLDoc_ClipboardActionEnd(), when one wants to add pasted media from web
-        public void App_Dialog_MediaAdd(string _strPreselectedLocalFilePath)
+        public void App_Dialog_MediaAdd(string _strPreselectedLocalFilePath = "")
         {
             using (frmMediaManager _MyFrm = new frmMediaManager())
             {

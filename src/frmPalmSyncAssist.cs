@@ -83,7 +83,7 @@ namespace StudyProf_3._0
                                 // The newer-wins option merges the two databases. The device-wins
                                 // option restores from the device. The no-sync option never
                                 // reaches this point.
-                                frmWaitPane.PalmSyncMode = (optNewerAlwaysWin.Checked ? frmWait.PalmSyncModes.DBMerge : frmWait.PalmSyncModes.RestoreFromDevice);
+                                frmWaitPane.PalmSyncMode = (optNewerAlwaysWin.Checked ? frmWait.PalmSyncModes.NewerStatsAlawysWin : frmWait.PalmSyncModes.DeviceAlwaysWins);
                                 frmWaitPane.strPalmDatabaseFilePath = strDatabaseFile;
                                 frmWaitPane.ActionStart(this, frmWait.WaitActions.PalmDeviceRetrieveStats);
                                 if (frmWaitPane.bolActionSuccess)

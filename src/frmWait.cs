@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
-using StudyProf_3._0.StudentUtilities;
 using System.Xml;
 using System.Globalization;
 using StudyProf_3._0.Properties;
@@ -97,8 +96,8 @@ namespace StudyProf_3._0
         internal frmDataExchange.ImportCSVOptions ImportCSVOptions = null;
         public System.Collections.Generic.Dictionary<int, int> intImportUnitsMapping = null; //import vp3, import sp1, import sp3
         public Dictionary<int, CardBase.TagInfoStruct> importTags = null;
-        public frmCheckup.checkOptions checkOptions = null;
-        public frmEmptyTrash.EmptyTrashOptions emptyTrashOptions = null;
+        public frmCheckup.checkOptions checkOptions;
+        public frmEmptyTrash.EmptyTrashOptions emptyTrashOptions;
         public int intSelectedTagID;
 
         // internal stuff

@@ -1,1 +1,0 @@
-namespace mshtml { }  namespace MSHTML { }
