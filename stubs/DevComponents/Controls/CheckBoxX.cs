@@ -43,7 +43,9 @@ namespace DevComponents.DotNetBar.Controls
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			if (!IsRadio) { base.OnPaint(e); return; }
-			e.Graphics.Clear(BackColor.A == 255 || Parent == null ? BackColor : Parent.BackColor);
+			Control solid = this;
+			while (solid.BackColor.A < 255 && solid.Parent != null) solid = solid.Parent;
+			e.Graphics.Clear(solid.BackColor.A == 255 ? solid.BackColor : SystemColors.Control);
 			const int size = 13;
 			Rectangle glyph = new Rectangle(Padding.Left, (Height - size) / 2, size, size);
 			ControlPaint.DrawRadioButton(e.Graphics, glyph, (Checked ? ButtonState.Checked : ButtonState.Normal) | (Enabled ? 0 : ButtonState.Inactive));

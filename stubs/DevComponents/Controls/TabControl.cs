@@ -74,6 +74,7 @@ namespace DevComponents.DotNetBar
 
 		public TabControl()
 		{
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			Tabs = new TabItemCollection(this);
 			Controls.Add(strip);
 		}
