@@ -15,6 +15,7 @@ namespace DevComponents.DotNetBar
 
 		public ItemStripControl()
 		{
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			strip.GripStyle = ToolStripGripStyle.Hidden;
 			strip.CanOverflow = false;
 			strip.Dock = DockStyle.Fill;
