@@ -3,9 +3,13 @@
 set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Flashcards.Tests/Flashcards.Tests.csproj -c Release -nologo -v q
-RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 OUT=tests/Flashcards.Tests/bin/Release/net48
+# The runner sits beside the tests, so the program finds its data files (core/, the schema) in its start-up folder.
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.* "$OUT/"
+RUNNER="$OUT/xunit.console.exe"
 export MONO_IOMAP=all
+# Settings of the test runs go to a folder of their own.
+export XDG_DATA_HOME="$(mktemp -d)" XDG_CONFIG_HOME="$(mktemp -d)"
 set +e
 xvfb-run -a mono "$RUNNER" "$OUT/Flashcards.Tests.dll" -noshadow -parallel none -xml "$OUT/results.xml" "$@"
 rc=$?
