@@ -90,6 +90,21 @@ namespace Flashcards.Tests
             lock (handlers) handlers.Add(entry);
         }
 
+        /// <summary>The form MessageBox.Show opens under Mono; its type is not public.</summary>
+        public static readonly Type MessageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+
+        /// <summary>Answers the next message box (MessageBox.Show) that opens, once, with the given result.</summary>
+        public static void OnceMessageBox(DialogResult result)
+        {
+            KeyValuePair<Type, Action<Form>> entry = default(KeyValuePair<Type, Action<Form>>);
+            entry = new KeyValuePair<Type, Action<Form>>(MessageBoxForm, f =>
+            {
+                lock (handlers) handlers.Remove(entry);
+                f.DialogResult = result;
+            });
+            lock (handlers) handlers.Add(entry);
+        }
+
         private static readonly HashSet<Form> answered = new HashSet<Form>();
 
         private static void Dispatch()
