@@ -33,7 +33,6 @@ namespace Flashcards.Tests
             {
                 try
                 {
-                    Settings.Default.bolUpdate = false;
                     Settings.Default.bolInitialized = true;
                     Settings.Default.strUserDataDir = DataDir;
                     Settings.Default.bolAllowUpdateCheck = false;

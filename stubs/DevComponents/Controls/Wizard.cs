@@ -169,6 +169,9 @@ namespace DevComponents.DotNetBar
 		}
 
 		protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); PerformLayout(); }
+		// The size may be set while layout is suspended (ApplyResources) and ResumeLayout(false) drops the pending layout.
+		protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PerformLayout(); }
+		protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); PerformLayout(); }
 
 		protected override void OnLayout(LayoutEventArgs levent)
 		{

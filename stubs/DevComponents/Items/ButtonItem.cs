@@ -128,7 +128,7 @@ namespace DevComponents.DotNetBar
 			else
 			{
 				v.DisplayStyle = img == null ? ToolStripItemDisplayStyle.Text
-					: ButtonStyle == eButtonStyle.ImageAndText ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
+					: ButtonStyle == eButtonStyle.ImageAndText || IsBlank(img) ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
 				v.TextImageRelation = ImagePosition == eImagePosition.Top ? TextImageRelation.ImageAboveText
 					: ImagePosition == eImagePosition.Bottom ? TextImageRelation.TextAboveImage
 					: ImagePosition == eImagePosition.Right ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageBeforeText;
@@ -145,6 +145,24 @@ namespace DevComponents.DotNetBar
 			if (dd != null && SubItems.Count > 0) SubItems.Fill(dd.DropDownItems, true);
 			ShowChecked();
 		}
+		// An image that shows nothing (a fully transparent placeholder) would leave an image-only button
+		// invisible, so such a button shows its text too.
+		private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Image, object> blank = new System.Runtime.CompilerServices.ConditionalWeakTable<Image, object>();
+		internal static bool IsBlank(Image img)
+		{
+			object known;
+			if (blank.TryGetValue(img, out known)) return (bool)known;
+			bool result = true;
+			Bitmap bmp = img as Bitmap;
+			if (bmp == null || bmp.Width * bmp.Height > 128 * 128) result = false;
+			else
+				for (int y = 0; y < bmp.Height && result; y++)
+					for (int x = 0; x < bmp.Width && result; x++)
+						if (bmp.GetPixel(x, y).A != 0) result = false;
+			blank.Add(img, result);
+			return result;
+		}
+
 		private void ShowChecked()
 		{
 			ToolStripButton b = view as ToolStripButton;

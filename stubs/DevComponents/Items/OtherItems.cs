@@ -103,8 +103,22 @@ namespace DevComponents.DotNetBar
 		internal override ToolStripItem CreateView(bool inMenu) { return new HostItem(strip, WantedSize); }
 		private Size WantedSize()
 		{
-			Size size = strip.GetPreferredSize(Size.Empty);
+			Size size = Measure(strip, orientation == eOrientation.Vertical);
 			return new Size(Math.Max(size.Width, MinimumSize.Width), Math.Max(size.Height, MinimumSize.Height));
+		}
+		// Mono's horizontal ToolStrip reports its own height as the preferred one, whatever its items
+		// need, so the size is added up from the items.
+		internal static Size Measure(ToolStrip s, bool vertical)
+		{
+			int w = 0, h = 0;
+			foreach (ToolStripItem it in s.Items)
+			{
+				if (!it.Available) continue;
+				Size p = (it.AutoSize ? it.GetPreferredSize(Size.Empty) : it.Size) + it.Margin.Size;
+				if (vertical) { w = Math.Max(w, p.Width); h += p.Height; }
+				else { w += p.Width; h = Math.Max(h, p.Height); }
+			}
+			return new Size(w, h) + s.Padding.Size;
 		}
 		internal override void ShowText(ToolStripItem v) { }
 		internal override void ApplyState(ToolStripItem v, bool inMenu)

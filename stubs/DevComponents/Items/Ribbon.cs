@@ -99,6 +99,7 @@ namespace DevComponents.DotNetBar
 	{
 		public RibbonPanel()
 		{
+			AutoScroll = true;
 			Style = new ElementStyle();
 			StyleMouseDown = new ElementStyle();
 			StyleMouseOver = new ElementStyle();
@@ -109,12 +110,29 @@ namespace DevComponents.DotNetBar
 		public ElementStyle StyleMouseDown { get; private set; }
 		public ElementStyle StyleMouseOver { get; private set; }
 
-		// Ribbon bars line up from the left.
+		// Ribbon bars line up from the left in the order a left docking would give (the last added
+		// leftmost); when they are wider than the panel, a scroll bar reaches the rest.
 		protected override void OnControlAdded(ControlEventArgs e)
 		{
 			base.OnControlAdded(e);
-			if (e.Control is RibbonBar && e.Control.Dock == DockStyle.None) e.Control.Dock = DockStyle.Left;
+			if (e.Control is RibbonBar) e.Control.Dock = DockStyle.None;
 		}
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			if (!Visible) return;
+			int total = 0;
+			foreach (Control c in Controls) if (c is RibbonBar && c.Visible) total += c.Width;
+			int x = AutoScrollPosition.X, h = Height - (total > Width ? SystemInformation.HorizontalScrollBarHeight : 0);
+			for (int i = Controls.Count - 1; i >= 0; i--)
+			{
+				Control c = Controls[i];
+				if (!(c is RibbonBar) || !c.Visible) continue;
+				c.SetBounds(x, 0, c.Width, h);
+				x += c.Width;
+			}
+			base.OnLayout(levent);
+		}
+		protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) PerformLayout(); }
 	}
 
 	public class RibbonTabItem : BaseItem
