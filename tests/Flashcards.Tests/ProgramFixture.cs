@@ -37,6 +37,7 @@ namespace Flashcards.Tests
                     Settings.Default.strUserDataDir = DataDir;
                     Settings.Default.bolAllowUpdateCheck = false;
                     Settings.Default.bolAllowNewsFeed = false;
+                    Settings.Default.Save();
                     System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                     timer.Tick += (s, e) => Dispatch();
                     timer.Start();
