@@ -1081,16 +1081,12 @@ namespace StudyProf_3._0
                 //Maintenance function: delete old backup files
                 DirectoryInfo dirInfo = new DirectoryInfo(this.frmMainHandle.MyApp.Paths.User_BackupBase);
                 FileInfo[] arrFiles = dirInfo.GetFiles("*.dbbackup");
-                SortedList<DateTime, string> lstFiles = new SortedList<DateTime, string>();
-                foreach (FileInfo fi in arrFiles)
-                {
-                    lstFiles.Add(fi.CreationTime, fi.FullName); //Sorted by creation time ascending
-                }
+                List<string> lstFiles = arrFiles.OrderBy(fi => fi.CreationTime).Select(fi => fi.FullName).ToList(); //Sorted by creation time ascending; copies may share one
 
                 //Keep at most nine old backup files, deleting the oldest ones
                 while (lstFiles.Count >= 10 && lstFiles.Count >= 1)
                 {
-                    string strFileName = lstFiles.Values[0];
+                    string strFileName = lstFiles[0];
                     CHelpers.File_DeleteSafely(strFileName);
                     lstFiles.RemoveAt(0);
                 }

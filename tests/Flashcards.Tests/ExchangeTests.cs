@@ -1,0 +1,336 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using StudyProf_3._0;
+using StudyProf_3._0.Properties;
+using Xunit;
+using ZipFile = Ionic.Zip.ZipFile;
+
+namespace Flashcards.Tests
+{
+    /// <summary>Data exchange and maintenance: packages, CSV, legacy files, backups, check-up, bins, handheld sync.</summary>
+    [Collection("Program")]
+    public class ExchangeTests
+    {
+        private readonly ProgramFixture app;
+
+        public ExchangeTests(ProgramFixture app) { this.app = app; }
+
+        private class Setup { public int Unit, Tag, Card, Medium; public string Name, CardUid, MediumUid, MediumPath; }
+
+        /// <summary>A unit with one card that carries a tag and shows an image medium.</summary>
+        private Setup MakeUnitWithCard(string kind)
+        {
+            string name = kind + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string png = Path.Combine(Path.GetTempPath(), name + ".png");
+            using (Bitmap bmp = new Bitmap(4, 4)) bmp.Save(png, ImageFormat.Png);
+            return app.Do(f =>
+            {
+                Setup s = new Setup { Name = name };
+                CardBase.UnitInfoStruct unit = new CardBase.UnitInfoStruct { Name = name, Description = "" };
+                f.MyCardBase.Unit_Add(unit);
+                s.Unit = unit.ID;
+                s.Tag = f.MyCardBase.Tags_FindIDByName(name, "", true);
+                Medium m = new Medium(f.MyCardBase, png, name, "");
+                f.MyCardBase.Medium_Add(m);
+                s.Medium = m.ID; s.MediumUid = m.UniqueID; s.MediumPath = m.FilePath;
+                FlashCard c = new FlashCard(f.MyCardBase, name, "tests");
+                c.FrontHTML = c.FrontHTML.Replace("</body>", "<img src=\"media/" + m.FileName + "\"></body>");
+                c.UnitIDs.Add(unit.ID);
+                c.TagIDs.Add(s.Tag);
+                c.SaveCardToCardBase();
+                s.Card = c.ID; s.CardUid = c.UniqueID;
+                return s;
+            });
+        }
+
+        private static string TempFile(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), "exchange-" + Guid.NewGuid().ToString("N") + ext);
+        }
+
+        private static void Finish(frmDataExchange d)
+        {
+            d.Wizard.Controls.OfType<Button>().First(b => b.Text == "Finish").PerformClick();
+            if (d.DialogResult != DialogResult.OK) d.DialogResult = DialogResult.Cancel; // a refused page must not hang the run
+        }
+
+        private void Export(int unitId, string path)
+        {
+            ProgramFixture.OnceMessageBox(DialogResult.OK);
+            ProgramFixture.Once<frmDataExchange>(d => { d.txtExportFile.Text = path; Finish(d); });
+            app.Do(f => f.App_Dialog_DataExchange("", unitId));
+        }
+
+        /// <summary>Imports through the wizard; the result message box is answered OK.</summary>
+        private void Import(string path, Action<frmDataExchange> options = null)
+        {
+            // Answered from the message loop, not the timer tick, so a message box it opens (merge units?) gets answered too.
+            ProgramFixture.Once<frmDataExchange>(d => d.BeginInvoke((Action)(() => { d.Wizard.NavigateNext(); if (options != null) options(d); Finish(d); })));
+            ProgramFixture.OnceMessageBox(DialogResult.OK);
+            app.Do(f => f.App_Dialog_DataExchange(path, -1));
+        }
+
+        private List<FlashCard> CardsTitled(string prefix)
+        {
+            return app.Do(f => f.MyCardBase.Database_GetAllCards().Select(id => f.MyCardBase.FlashCard_GetInfo(id))
+                .Where(c => c != null && c.Title.StartsWith(prefix)).OrderBy(c => c.Title).ToList());
+        }
+
+        [Fact]
+        public void ExportWritesAUnitToADataPackage()
+        {
+            Setup s = MakeUnitWithCard("Export");
+            string pkg = TempFile(".studyprof");
+            Export(s.Unit, pkg);
+            using (ZipFile zip = ZipFile.Read(pkg))
+            {
+                List<string> names = zip.EntryFileNames.Select(n => n.TrimStart('.', '/')).ToList();
+                Assert.Contains("cardbasedata.db", names);
+                Assert.Contains("cards/" + s.CardUid + "_front.sphtml", names);
+                Assert.Contains("media/" + Path.GetFileName(s.MediumPath), names);
+            }
+        }
+
+        [Fact]
+        public void ImportBringsBackCardsTagsAndMedia()
+        {
+            Setup s = MakeUnitWithCard("Roundtrip");
+            string pkg = TempFile(".studyprof");
+            Export(s.Unit, pkg);
+            app.Do(f =>
+            {
+                f.MyCardBase.FlashCard_TrashPermanently(s.Card);
+                f.MyCardBase.Medium_TrashPermanently(s.Medium);
+                f.MyCardBase.Tag_Delete(s.Tag);
+                f.MyCardBase.Unit_Delete(s.Unit);
+            });
+            Import(pkg);
+            FlashCard card = app.Do(f => f.MyCardBase.FlashCard_GetInfo(f.MyCardBase.FlashCard_UniqueID_Exists(s.CardUid)));
+            Assert.NotNull(card);
+            Assert.Equal(new[] { s.Name }, app.Do(f => card.TagIDs.Select(t => f.MyCardBase.Tag_GetInfo(t).Name).ToArray()));
+            Assert.Equal(new[] { s.Name }, app.Do(f => card.UnitIDs.Select(u => f.MyCardBase.Unit_GetInfo(u).Name).ToArray()));
+            Assert.NotEqual(-1, app.Do(f => f.MyCardBase.Medium_UniqueID_Exists(s.MediumUid)));
+            Assert.True(File.Exists(s.MediumPath));
+        }
+
+        [Theory]
+        [InlineData(frmDataExchange.ConflictRules.ReplaceAllStrictly, true)]
+        [InlineData(frmDataExchange.ConflictRules.NewerAlwaysWins, false)]
+        [InlineData(frmDataExchange.ConflictRules.SkipAllDuplicates, false)]
+        public void ImportResolvesAnExistingCardByTheConflictRule(frmDataExchange.ConflictRules rule, bool packageWins)
+        {
+            Setup s = MakeUnitWithCard("Conflict");
+            string pkg = TempFile(".studyprof");
+            Export(s.Unit, pkg);
+            app.Do(f =>
+            {
+                FlashCard c = f.MyCardBase.FlashCard_GetInfo(s.Card);
+                c.Title = "changed locally";
+                f.MyCardBase.FlashCard_Update(c, true); // the local copy is now the newer one
+            });
+            ProgramFixture.OnceMessageBox(DialogResult.Yes); // merge into the unit of the same name
+            Import(pkg, d => d.cmbConflictRules.SelectedItem = d.cmbConflictRules.Items.Cast<ListViewItem>().First(i => (frmDataExchange.ConflictRules)i.Tag == rule));
+            Assert.Equal(packageWins ? s.Name : "changed locally", app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card).Title));
+        }
+
+        [Fact]
+        public void CsvFileRowsBecomeCards()
+        {
+            string name = "Csv-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string csv = TempFile(".csv");
+            File.WriteAllText(csv, "front;back;title\nf1;b1;" + name + "-1\nf2;b2;" + name + "-2\nf3;b3;" + name + "-3\n");
+            ProgramFixture.Once<frmCSVImport>(c => c.btnOK.PerformClick());
+            Import(csv);
+            List<FlashCard> cards = CardsTitled(name);
+            Assert.Equal(3, cards.Count);
+            Assert.Contains("<p>b2</p>", cards[1].BackHTML);
+        }
+
+        private static void WriteLegacyFile(string path, string name, string folder)
+        {
+            if (path.EndsWith(".box"))
+            {
+                string line = "0<#¶#>" + name + "<#¶#>front<#¶#>back<#¶#>" + folder + "<#¶#><#¶#><#¶#>20200102";
+                File.WriteAllText(path, "head1" + Environment.NewLine + "head2" + Environment.NewLine + "head3" + Environment.NewLine + line + Environment.NewLine, Encoding.Default);
+                return;
+            }
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+                w.Write("<card>\ntitle=" + name + "\nfolder=" + folder + "\nfolderdroppingdate=1/2/2020\nfront_body_rtf=0?0\nback_body_rtf=1?0\n</card>\n");
+        }
+
+        [Theory]
+        [InlineData(".box")]
+        [InlineData(".spbox")]
+        public void LegacyFileImports(string ext)
+        {
+            string name = "Legacy-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string file = TempFile(ext);
+            WriteLegacyFile(file, name, "2");
+            Import(file);
+            List<FlashCard> cards = CardsTitled(name);
+            Assert.Single(cards);
+            Assert.Equal(2, cards[0].Folder);
+        }
+
+        [Fact]
+        public void LegacyBoxWithABadFolderReportsTheErrorAndKeepsEarlierCards()
+        {
+            string name = "BadBox-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string file = TempFile(".box");
+            WriteLegacyFile(file, name + "-1", "1");
+            File.AppendAllText(file, "0<#¶#>" + name + "-2<#¶#>f<#¶#>b<#¶#>x<#¶#><#¶#><#¶#>20200102" + Environment.NewLine, Encoding.Default);
+            Import(file);
+            Assert.Equal(new[] { name + "-1" }, CardsTitled(name).Select(c => c.Title));
+        }
+
+        [Fact]
+        public void VocabularyFileWordsBecomeCards()
+        {
+            string name = "Voc-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string key = Guid.NewGuid().ToString();
+            const string date = "01/02/2013 10:00:00";
+            XElement xml = new XElement("vocprofexport", new XAttribute("studystatsincluded", "false"),
+                new XElement("units", new XElement("unit", new XAttribute("id", 1), new XAttribute("name", name), new XAttribute("description", ""))),
+                new XElement("tags"),
+                new XElement("articles", new XElement("article", new XAttribute("id", 1), new XAttribute("description", name), new XAttribute("sourcelangcode", "deu"),
+                    new XAttribute("targetlangcode", "eng"), new XAttribute("authorname", "tests"), new XAttribute("type", 0), new XAttribute("sources", ""),
+                    new XAttribute("creationdate", date), new XAttribute("modificationdate", date), new XAttribute("uniquekey", key), new XAttribute("marked", "false"),
+                    new XAttribute("studyfolderdroppingdate", date), new XAttribute("wordid", 7), new XAttribute("tagidfingerprint", ""), new XAttribute("unitidfingerprint", "<1>"))),
+                new XElement("typewords", new XElement("word", new XAttribute("id", 7), new XElement("sourcesynonym", "Haus"),
+                    new XElement("targetsynonyms", new XElement("synonym", new XAttribute("ipaword", ""), new XAttribute("examplesentence", ""),
+                        new XAttribute("partofspeechid", 0), new XAttribute("soundfileid", 0), "house")))),
+                new XElement("typefillintheblanks"));
+            string file = TempFile(".vocprof");
+            using (ZipFile zip = new ZipFile()) { zip.AddEntry("articles.xml", xml.ToString()); zip.Save(file); }
+            Import(file);
+            FlashCard card = app.Do(f => f.MyCardBase.FlashCard_GetInfo(f.MyCardBase.FlashCard_UniqueID_Exists(key)));
+            Assert.NotNull(card);
+            Assert.Contains("house", card.BackHTML);
+            Assert.Equal(new[] { name }, app.Do(f => card.UnitIDs.Select(u => f.MyCardBase.Unit_GetInfo(u).Name).ToArray()));
+        }
+
+        [Fact]
+        public void BackupButtonCreatesACompleteBackup()
+        {
+            string dir = app.Do(f => f.MyApp.Paths.User_BackupBase);
+            HashSet<string> before = new HashSet<string>(Directory.GetFiles(dir, "*.sp3backup"));
+            ProgramFixture.OnceMessageBox(DialogResult.OK);
+            ProgramFixture.Once<frmBackups>(b => { b.optBackupNew.Checked = true; b.optBackupCreateSelectAppFolder.Checked = true; b.btnOK.PerformClick(); });
+            app.Do(f => ProgramFixture.Click(f.btnBackup));
+            string backup = Directory.GetFiles(dir, "*.sp3backup").Single(p => !before.Contains(p));
+            using (ZipFile zip = ZipFile.Read(backup))
+                Assert.Contains("cardbasedata.db", zip.EntryFileNames.Select(n => n.TrimStart('.', '/')));
+            File.Delete(backup); // the pruning tests count the backups
+        }
+
+        // The scheduled restore is not tested: it ends the program (Application.Exit), which all tests share.
+
+        [Theory]
+        [InlineData(false, 0)]
+        [InlineData(true, 2)]
+        public void BackupPruningDeletesOldBackups(bool keepLastThree, int oldLeft)
+        {
+            string dir = app.Do(f => f.MyApp.Paths.User_BackupBase);
+            string recent = Path.Combine(dir, "prune-recent.sp3backup");
+            File.WriteAllText(recent, "x");
+            List<string> old = Enumerable.Range(1, 4).Select(i => Path.Combine(dir, "prune-old" + i + ".sp3backup")).ToList();
+            for (int i = 0; i < old.Count; i++)
+            {
+                File.WriteAllText(old[i], "x");
+                File.SetLastWriteTime(old[i], new DateTime(2015 + i, 1, 1)); // Mono takes the creation time from this
+            }
+            ProgramFixture.OnceMessageBox(DialogResult.OK);
+            ProgramFixture.Once<frmBackups>(b => { b.optBackupDelete.Checked = true; b.chkKeepLastThreeBackups.Checked = keepLastThree; b.btnOK.PerformClick(); });
+            app.Do(f => ProgramFixture.Click(f.btnBackup));
+            Assert.True(File.Exists(recent));
+            Assert.Equal(old.Skip(old.Count - oldLeft), old.Where(File.Exists));
+            foreach (string p in old.Append(recent)) File.Delete(p);
+        }
+
+        [Fact]
+        public void AutomaticDatabaseBackupKeepsAtMostTheLimit()
+        {
+            string dir = app.Do(f => f.MyApp.Paths.User_BackupBase);
+            bool was = Settings.Default.bolAutoBackupDatabaseFile;
+            Settings.Default.bolAutoBackupDatabaseFile = true;
+            try
+            {
+                for (int i = 0; i < CardBase.intAutoBackupsMax + 2; i++)
+                    app.Call("App_AutoBackupDatabaseFile_Run");
+            }
+            finally { Settings.Default.bolAutoBackupDatabaseFile = was; }
+            Assert.Equal(CardBase.intAutoBackupsMax, Directory.GetFiles(dir, "*.dbbackup").Length);
+        }
+
+        [Fact]
+        public void CheckupReportsACardWhoseHtmlFileWasRemoved()
+        {
+            Setup s = MakeUnitWithCard("Checkup");
+            File.Delete(app.Do(f => Path.Combine(f.MyApp.Paths.User_CardBase, f.MyCardBase.FlashCard_GetInfo(s.Card).FrontFilePath)));
+            ProgramFixture.OnceMessageBox(DialogResult.Cancel); // the error list is not opened in Notepad
+            ProgramFixture.Once<frmCheckup>(c => c.btnOK.PerformClick());
+            app.Do(f => ProgramFixture.Click(f.btnCheckDatabase));
+            Assert.True(app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card).Marked));
+        }
+
+        [Fact]
+        public void EmptyingTheBinsRemovesTrashedCardsAndMediaWithTheirFiles()
+        {
+            Setup s = MakeUnitWithCard("Bins");
+            string front = app.Do(f => Path.Combine(f.MyApp.Paths.User_CardBase, f.MyCardBase.FlashCard_GetInfo(s.Card).FrontFilePath));
+            app.Do(f => { f.MyCardBase.FlashCard_Trash(s.Card); f.MyCardBase.Medium_Trash(s.Medium); });
+            ProgramFixture.OnceMessageBox(DialogResult.OK);
+            ProgramFixture.Once<frmEmptyTrash>(e => e.btnOK.PerformClick());
+            app.Do(f => ProgramFixture.Click(f.btnEmptyTrash));
+            Assert.Equal(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(s.CardUid)));
+            Assert.Equal(-1, app.Do(f => f.MyCardBase.Medium_UniqueID_Exists(s.MediumUid)));
+            Assert.False(File.Exists(front));
+            Assert.False(File.Exists(s.MediumPath));
+        }
+
+        [Fact]
+        public void HandheldStatsComeFromTheDeviceAndTheSyncWritesItsData()
+        {
+            // The wizard finds a device only among mounted drives; its two frmWait actions run here with the fields it sets.
+            Setup s = MakeUnitWithCard("Palm");
+            string device = TempFile(""), cardbase = TempFile(".db");
+            app.Do(f => { f.MyCardBase.FlashCard_FlagSet(s.Card, true); f.MyCardBase.CardsDataSet.WriteXml(cardbase); }); // the device card is not flagged
+            XDocument x = XDocument.Load(cardbase); // only this test's card goes to the device, so other tests' cards keep their stats
+            x.Root.Elements().Where(e => e.Name.LocalName == "FlashCards" && (string)e.Element(e.Name.Namespace + "UniqueID") != s.CardUid).Remove();
+            x.Save(cardbase);
+            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/palmdevice/make_device.sh"));
+            using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\" \"" + device + "\" \"" + cardbase + "\"") { UseShellExecute = false }))
+                p.WaitForExit();
+            string db = Directory.GetFiles(device, "*.db", SearchOption.AllDirectories).Single();
+
+            bool[] ok = app.Do(f =>
+            {
+                bool[] r = new bool[2];
+                using (frmWait w = new frmWait(f) { PalmSyncMode = frmWait.PalmSyncModes.DeviceAlwaysWins, strPalmDatabaseFilePath = db })
+                {
+                    w.ActionStart(f, frmWait.WaitActions.PalmDeviceRetrieveStats);
+                    r[0] = w.bolActionSuccess;
+                }
+                using (frmWait w = new frmWait(f) { intSelectedUnitIDs = new HashSet<int> { s.Unit }, strPalmDevice = device, intPalmSyncMaxImageSize = 0 })
+                {
+                    w.ActionStart(f, frmWait.WaitActions.PalmDeviceSync);
+                    r[1] = w.bolActionSuccess;
+                }
+                return r;
+            });
+            Assert.Equal(new[] { true, true }, ok);
+            FlashCard card = app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card));
+            Assert.Equal(new object[] { 1, 1, false }, new object[] { card.Folder, card.FailCount, card.Marked });
+            Assert.Contains(s.CardUid, File.ReadAllText(Path.Combine(device, "StudyProfPocket", "studyprofdata.xml")));
+            Assert.True(File.Exists(Path.Combine(device, "StudyProfPocket", "media", Path.GetFileName(s.MediumPath))));
+        }
+    }
+}
