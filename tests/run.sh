@@ -8,8 +8,8 @@ OUT=tests/Flashcards.Tests/bin/Release/net48
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.* "$OUT/"
 RUNNER="$OUT/xunit.console.exe"
 export MONO_IOMAP=all
-# Settings of the test runs go to a folder of their own.
-export XDG_DATA_HOME="$(mktemp -d)" XDG_CONFIG_HOME="$(mktemp -d)"
+# Settings of the test runs, and the desktop where a restore keeps the state it replaces, go to folders of their own.
+export XDG_DATA_HOME="$(mktemp -d)" XDG_CONFIG_HOME="$(mktemp -d)" XDG_DESKTOP_DIR="$(mktemp -d)"
 set +e
 xvfb-run -a mono "$RUNNER" "$OUT/Flashcards.Tests.dll" -noshadow -parallel none -xml "$OUT/results.xml" "$@"
 rc=$?

@@ -142,6 +142,41 @@ namespace Flashcards.Tests
         }
 
         [Fact]
+        public void QuickImportOfSeveralUnitsOffersTheUnitMenuAndStudiesTheChosenOne()
+        {
+            Setup a = MakeUnitWithCard("QuickA"), b = MakeUnitWithCard("QuickB");
+            string pkg = TempFile(".studyprof");
+            app.Do(f =>
+            {
+                using (frmWait w = new frmWait())
+                {
+                    w.exportOptions = new frmDataExchange.ExportOptions { bolSelected = true, FilePath = pkg, Units = new HashSet<int> { a.Unit, b.Unit } };
+                    w.ActionStart(f, frmWait.WaitActions.ExportData);
+                }
+                foreach (Setup s in new[] { a, b }) { f.MyCardBase.FlashCard_TrashPermanently(s.Card); f.MyCardBase.Unit_Delete(s.Unit); }
+            });
+            string[] listed = null;
+            ProgramFixture.Once<frmImportMenu>(m => m.btnQuickImport.PerformClick());
+            ProgramFixture.Once<frmUnitMenu>(m => { listed = m.lstboxUnits.Items.Cast<string>().ToArray(); m.lstboxUnits.SelectedIndex = 1; m.DialogResult = DialogResult.OK; });
+            try
+            {
+                app.Do(f => f.App_CommandLineArgument_Process(pkg));
+                for (int i = 0; i < 10 && listed == null; i++)
+                    app.Call("App_ArgumentQueue_Process");
+                Assert.Equal(new[] { a.Name, b.Name }, listed);
+                int cardB = app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(b.CardUid));
+                Assert.NotEqual(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(a.CardUid)));
+                Assert.True(app.Do(f => f.MyApp.Study.isActive));
+                Assert.Equal(new[] { cardB }, app.Do(f => f.MyApp.Study.Queue.Select(q => q.CardID).Distinct().ToArray()));
+            }
+            finally
+            {
+                app.Call("modStudy_Session_Finish");
+                app.Call("App_ModeChange", frmMain.appModes.Today, false, false);
+            }
+        }
+
+        [Fact]
         public void CsvFileRowsBecomeCards()
         {
             string name = "Csv-" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -231,7 +266,28 @@ namespace Flashcards.Tests
             File.Delete(backup); // the pruning tests count the backups
         }
 
-        // The scheduled restore is not tested: it ends the program (Application.Exit), which all tests share.
+        [Fact]
+        public void ScheduledRestoreRunsAtTheNextStart()
+        {
+            // frmBackups schedules the restore and ends the program, which all tests share; the start-up check that applies it runs here.
+            Setup kept = MakeUnitWithCard("Restored");
+            string backup = TempFile(".sp3backup");
+            Action<frmMain> save = f => f.MyCardBase.CardsDataSet.WriteXml(f.MyCardBase.CardBaseDataSetFilePath); // as an exit saves it
+            app.Do(f =>
+            {
+                save(f);
+                using (frmWait w = new frmWait { strBackupDestinationPath = backup }) w.ActionStart(f, frmWait.WaitActions.CreateBackupComplete);
+            });
+            Setup later = MakeUnitWithCard("AfterBackup");
+            app.Do(save);
+            Settings.Default.strRestoreBackupPath = backup;
+            Assert.True((bool)app.Call("App_CheckRequirements"));
+            Assert.Equal("", Settings.Default.strRestoreBackupPath);
+            Assert.NotEqual(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(kept.CardUid)));
+            Assert.Equal(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(later.CardUid)));
+            // The state before the restore is kept on the desktop (tests/run.sh gives the runs a desktop folder of their own).
+            Assert.NotEmpty(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "StudyProf3_BackupBeforeRestore_*"));
+        }
 
         [Theory]
         [InlineData(false, 0)]
