@@ -372,7 +372,7 @@ namespace StudyProf_3._0
             this.wpSelectUnits.Controls.Add(this.chkImageMaxSize);
             this.wpSelectUnits.Controls.Add(this.advTreeUnits);
             this.wpSelectUnits.Controls.Add(this.labelX4);
-            this.wpSelectUnits.FinishButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
+            this.wpSelectUnits.FinishButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
             this.wpSelectUnits.Font = null;
             this.wpSelectUnits.Name = "wpSelectUnits";
             this.wpSelectUnits.PageHeaderImage = global::StudyProf_3._0.Properties.Resources.mobile_phone_reload_48;

@@ -352,10 +352,16 @@ namespace Flashcards.Tests
             Assert.False(File.Exists(s.MediumPath));
         }
 
-        [Fact]
-        public void HandheldStatsComeFromTheDeviceAndTheSyncWritesItsData()
+        private static T Private<T>(object o, string name)
         {
-            // The wizard finds a device only among mounted drives; its two frmWait actions run here with the fields it sets.
+            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
+        }
+
+        [Theory]
+        [InlineData("optDeviceAlwaysWin", "on this computer", 1)]
+        [InlineData("optNewerAlwaysWin", "on the handheld device", 0)] // the local card was dropped into its folder later than the device's copy
+        public void HandheldWizardMergesStatsByTheChosenModeAndSyncsTheUnit(string mode, string logged, int folder)
+        {
             Setup s = MakeUnitWithCard("Palm");
             string device = TempFile(""), cardbase = TempFile(".db");
             app.Do(f => { f.MyCardBase.FlashCard_FlagSet(s.Card, true); f.MyCardBase.CardsDataSet.WriteXml(cardbase); }); // the device card is not flagged
@@ -365,28 +371,35 @@ namespace Flashcards.Tests
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/palmdevice/make_device.sh"));
             using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\" \"" + device + "\" \"" + cardbase + "\"") { UseShellExecute = false }))
                 p.WaitForExit();
-            string db = Directory.GetFiles(device, "*.db", SearchOption.AllDirectories).Single();
 
-            bool[] ok = app.Do(f =>
+            bool notFound = false;
+            string log = null;
+            ProgramFixture.Once<frmPalmSyncAssist>(w => w.BeginInvoke((Action)(() =>
             {
-                bool[] r = new bool[2];
-                using (frmWait w = new frmWait(f) { PalmSyncMode = frmWait.PalmSyncModes.DeviceAlwaysWins, strPalmDatabaseFilePath = db })
-                {
-                    w.ActionStart(f, frmWait.WaitActions.PalmDeviceRetrieveStats);
-                    r[0] = w.bolActionSuccess;
-                }
-                using (frmWait w = new frmWait(f) { intSelectedUnitIDs = new HashSet<int> { s.Unit }, strPalmDevice = device, intPalmSyncMaxImageSize = 0 })
-                {
-                    w.ActionStart(f, frmWait.WaitActions.PalmDeviceSync);
-                    r[1] = w.bolActionSuccess;
-                }
-                return r;
-            });
-            Assert.Equal(new[] { true, true }, ok);
+                DevComponents.DotNetBar.Wizard wizard = Private<DevComponents.DotNetBar.Wizard>(w, "wizard");
+                DevComponents.DotNetBar.Controls.ComboBoxEx drives = Private<DevComponents.DotNetBar.Controls.ComboBoxEx>(w, "cmbDrives");
+                wizard.NavigateNext(); // no mounted drive holds a device here
+                notFound = Private<Control>(w, "lblDeviceNotFound").Visible && wizard.SelectedPage.Name == "wpStart";
+                drives.Items.Add(new DevComponents.Editors.ComboItem { Text = device }); // the device the user picks
+                drives.SelectedIndex = drives.Items.Count - 1;
+                wizard.NavigateNext();
+                Private<CheckBox>(w, mode).Checked = true;
+                wizard.NavigateNext();
+                log = Private<TextBox>(w, "txtPalmSyncResult").Text;
+                wizard.NavigateNext();
+                ProgramFixture.OnceMessageBox(DialogResult.OK);
+                wizard.Controls.OfType<Button>().First(b => b.Text == "Finish").PerformClick();
+                if (w.Visible) w.Close();
+            })));
+            app.Do(f => ProgramFixture.Click(f.btnPalmSync));
+
+            Assert.True(notFound);
+            Assert.Contains(logged, log);
             FlashCard card = app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card));
-            Assert.Equal(new object[] { 1, 1, false }, new object[] { card.Folder, card.FailCount, card.Marked });
-            Assert.Contains(s.CardUid, File.ReadAllText(Path.Combine(device, "StudyProfPocket", "studyprofdata.xml")));
-            Assert.True(File.Exists(Path.Combine(device, "StudyProfPocket", "media", Path.GetFileName(s.MediumPath))));
+            Assert.Equal(new object[] { folder, folder, folder == 0 }, new object[] { card.Folder, card.FailCount, card.Marked });
+            // The sync writes the unit's cards and their images to the device; flagged cards stay off it.
+            Assert.Equal(!card.Marked, File.ReadAllText(Path.Combine(device, "StudyProfPocket", "studyprofdata.xml")).Contains(s.CardUid));
+            Assert.Equal(!card.Marked, File.Exists(Path.Combine(device, "StudyProfPocket", "media", Path.GetFileName(s.MediumPath))));
         }
     }
 }
