@@ -352,11 +352,6 @@ namespace Flashcards.Tests
             Assert.False(File.Exists(s.MediumPath));
         }
 
-        private static T Private<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
-        }
-
         [Theory]
         [InlineData("optDeviceAlwaysWin", "on this computer", 1)]
         [InlineData("optNewerAlwaysWin", "on the handheld device", 0)] // the local card was dropped into its folder later than the device's copy
@@ -376,16 +371,16 @@ namespace Flashcards.Tests
             string log = null;
             ProgramFixture.Once<frmPalmSyncAssist>(w => w.BeginInvoke((Action)(() =>
             {
-                DevComponents.DotNetBar.Wizard wizard = Private<DevComponents.DotNetBar.Wizard>(w, "wizard");
-                DevComponents.DotNetBar.Controls.ComboBoxEx drives = Private<DevComponents.DotNetBar.Controls.ComboBoxEx>(w, "cmbDrives");
+                DevComponents.DotNetBar.Wizard wizard = ProgramFixture.Private<DevComponents.DotNetBar.Wizard>(w, "wizard");
+                DevComponents.DotNetBar.Controls.ComboBoxEx drives = ProgramFixture.Private<DevComponents.DotNetBar.Controls.ComboBoxEx>(w, "cmbDrives");
                 wizard.NavigateNext(); // no mounted drive holds a device here
-                notFound = Private<Control>(w, "lblDeviceNotFound").Visible && wizard.SelectedPage.Name == "wpStart";
+                notFound = ProgramFixture.Private<Control>(w, "lblDeviceNotFound").Visible && wizard.SelectedPage.Name == "wpStart";
                 drives.Items.Add(new DevComponents.Editors.ComboItem { Text = device }); // the device the user picks
                 drives.SelectedIndex = drives.Items.Count - 1;
                 wizard.NavigateNext();
-                Private<CheckBox>(w, mode).Checked = true;
+                ProgramFixture.Private<CheckBox>(w, mode).Checked = true;
                 wizard.NavigateNext();
-                log = Private<TextBox>(w, "txtPalmSyncResult").Text;
+                log = ProgramFixture.Private<TextBox>(w, "txtPalmSyncResult").Text;
                 wizard.NavigateNext();
                 ProgramFixture.OnceMessageBox(DialogResult.OK);
                 wizard.Controls.OfType<Button>().First(b => b.Text == "Finish").PerformClick();

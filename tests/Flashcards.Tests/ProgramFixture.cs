@@ -131,6 +131,12 @@ namespace Flashcards.Tests
             typeof(DevComponents.DotNetBar.BaseItem).GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
         }
 
+        /// <summary>A control or field of a form that is not public.</summary>
+        public static T Private<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
         /// <summary>Calls one of the main form's own methods that is not public.</summary>
         public object Call(string method, params object[] args)
         {

@@ -334,6 +334,68 @@ namespace Flashcards.Tests
             Assert.Equal(File.ReadAllBytes(src), File.ReadAllBytes(m.FilePath));
         }
 
+        /// <summary>Waits until the modeless tool window has handed a file to the media add dialog and the medium is in the archive.</summary>
+        private string MediumAddedThroughTheDialog(string title, Action open)
+        {
+            string handed = null;
+            ProgramFixture.Once<frmMediaManager>(f => { handed = f.txtLocalFilePath.Text; f.txtLocalFileTitle.Text = title; f.btnOK.PerformClick(); });
+            open();
+            for (int i = 0; i < 100 && app.Do(f => f.MyCardBase.CardsDataSet.Tables["Media"].Select("Title='" + title + "'").Length) == 0; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(File.ReadAllBytes(handed), File.ReadAllBytes(app.Do(f => f.MyCardBase.Medium_GetInfo(Convert.ToInt32(MediaRow(title)["ID"])).FilePath)));
+            return handed;
+        }
+
+        [Fact]
+        public void ImageBrowserHandsThePickedImageToTheMediaArchive()
+        {
+            string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(3, 3)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            ProgramFixture.Once<frmImageBrowser>(b => b.BeginInvoke((Action)(() =>
+            {
+                ProgramFixture.Private<TextBox>(b, "txtImagePath").Text = png;
+                ProgramFixture.Private<Button>(b, "btnAdd").PerformClick();
+                b.Close();
+            })));
+            Assert.Equal(png, MediumAddedThroughTheDialog("browsed image", () => app.Do(f => ProgramFixture.Click(F<ButtonItem>(f, "btnImageBrowser")))));
+        }
+
+        [Fact]
+        public void ScreenshotSavesTheScreenAsAJpegForTheMediaArchive()
+        {
+            ProgramFixture.Once<frmScreenshot>(s => s.BeginInvoke((Action)(() =>
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(s, new object[] { new KeyEventArgs(Keys.Enter) })))); // Enter keeps the whole screen
+            string jpg = MediumAddedThroughTheDialog("screenshot", () => app.Do(f => ProgramFixture.Click(F<ButtonItem>(f, "btnScreenshot"))));
+            using (System.Drawing.Image img = System.Drawing.Image.FromFile(jpg))
+            {
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
+                Assert.Equal(SystemInformation.VirtualScreen.Size, img.Size);
+            }
+        }
+
+        [Fact]
+        public void CharacterMapsGetANewMapWithACharacterSavedOnClose()
+        {
+            string map = "map " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            bool opened = false;
+            ProgramFixture.Once<frmCharMapper>(c => c.BeginInvoke((Action)(() =>
+            {
+                opened = app.Main.btnCharMaps.Checked;
+                AnswerInput(map);
+                ProgramFixture.Private<Button>(c, "btnMapAdd").PerformClick();
+                AnswerInput("&#937;");
+                ProgramFixture.Private<Button>(c, "btnCharAdd").PerformClick();
+                c.Close();
+            })));
+            app.Do(f => ProgramFixture.Click(f.btnCharMaps));
+            for (int i = 0; i < 100 && app.Do(f => f.btnCharMaps.Checked || !opened); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.True(opened);
+            Assert.False(app.Do(f => f.btnCharMaps.Checked));
+            CharMapper saved = new CharMapper(Path.Combine(app.Do(f => f.MyApp.Paths.User_CharMapsBase), app.Do(f => f.ResMan.GetString("strPath_CharMapDefault"))));
+            Assert.Equal(new[] { 937 }, saved.CharMaps[map].Chars.Select(ch => ch.UTF8).ToArray());
+        }
+
         [Fact]
         public void Job38_ScheduleEventIsSavedAndShownInTreeAndToday()
         {
