@@ -211,6 +211,20 @@ namespace Flashcards.Tests
             Assert.DoesNotContain("<" + tagId + ">", (string)Card(card)["TagsFingerPrint"]);
         }
 
+        [Fact]
+        public void UnitsManagerCreatesAUnitThatTheTreeShows()
+        {
+            string name = Name("Managed");
+            ProgramFixture.Once<frmUnitsManager>(m =>
+            {
+                ProgramFixture.Private<TextBox>(m, "txtNewName").Text = name;
+                ProgramFixture.Private<Button>(m, "btnCreateUnit").PerformClick();
+            });
+            Click(app.Main.btnUnitQuickAdd);
+            int unit = app.Do(f => f.MyCardBase.Units_GetAll().Single(u => u.Name == name).ID);
+            Assert.Equal(name, UnitNode(unit).Text);
+        }
+
         // 32
         [Fact]
         public void UnitQuickAddRenameRemoveCardsAndDelete()
