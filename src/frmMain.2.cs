@@ -65,9 +65,9 @@ namespace StudyProf_3._0
         {
             base.OnLoad(e);
             // Index 0 is the executable path, so only the first real argument, for example a file
-            // opened through the shell, is processed.
+            // opened through the shell, is processed, unless App_TrialLoad has already queued it.
             string[] strArray = System.Environment.GetCommandLineArgs();
-            if (strArray.Length > 1)
+            if (strArray.Length > 1 && (MyApp.ArgumentQueue == null || !MyApp.ArgumentQueue.Contains(strArray[1])))
             {
                 this.App_CommandLineArgument_Process(strArray[1]);
             }
