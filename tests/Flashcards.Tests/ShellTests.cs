@@ -85,6 +85,18 @@ namespace Flashcards.Tests
             finally { File.Delete(file); }
         }
 
+        [Fact]
+        public void SecondStartHandsItsFileArgumentToTheRunningWindow()
+        {
+            // What the single-instance controller raises in the running program when a second start passes its command line.
+            StudyProf3.SingleInstanceController controller = new StudyProf3.SingleInstanceController();
+            MethodInfo handler = typeof(StudyProf3.SingleInstanceController).GetMethod("this_StartupNextInstance", BindingFlags.Instance | BindingFlags.NonPublic);
+            string file = Path.Combine(Path.GetTempPath(), "second.studyprof");
+            app.Do(f => handler.Invoke(controller, new object[] { controller, new Microsoft.VisualBasic.ApplicationServices.StartupNextInstanceEventArgs(
+                new System.Collections.ObjectModel.ReadOnlyCollection<string>(new[] { "Flashcards.exe", file }), true) }));
+            Assert.Equal(file, app.Do(f => f.MyApp.ArgumentQueue.Last()));
+        }
+
         [Theory]
         [InlineData("navbtnDatabase", frmMain.appModes.Database, 2)]
         [InlineData("navbtnStudy", frmMain.appModes.Study, 3)]

@@ -282,11 +282,16 @@ namespace Flashcards.Tests
             });
             int id = Convert.ToInt32(MediaRow("medium36")["ID"]);
             Func<frmMain, DataGridViewRow> row = f => f.dgvMedia.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToInt32(r.Cells["ID"].Value) == id);
+            // The background check of all media (started by entering the module, or by an import) reloads the grid as it goes;
+            // each progress step runs the next one inside App_RibbonsAndButtons_RefreshState's DoEvents, so they unwind after the last.
+            Action checkDone = () => { for (int i = 0; i < 200 && app.Do(f => F<System.ComponentModel.BackgroundWorker>(f, "bckgMediaCheck").IsBusy); i++) Thread.Sleep(50); Thread.Sleep(500); };
             try
             {
+                checkDone();
+                app.Do(f => ProgramFixture.Click(F<ButtonItem>(f, "navbtnMedia")));
+                checkDone();
                 app.Do(f =>
                 {
-                    ProgramFixture.Click(F<ButtonItem>(f, "navbtnMedia"));
                     f.dgvMedia.ClearSelection();
                     row(f).Selected = true;
                     ProgramFixture.Click(F<ButtonItem>(f, "btnMediaDelete"));
@@ -303,10 +308,10 @@ namespace Flashcards.Tests
                 });
 
                 int gone = Convert.ToInt32(MediaRow("medium36 gone")["ID"]);
+                checkDone();
                 app.Do(f =>
                 {
                     File.Delete(f.MyCardBase.Medium_GetInfo(gone).FilePath);
-                    while (F<System.ComponentModel.BackgroundWorker>(f, "bckgMediaCheck").IsBusy) Application.DoEvents();
                     f.modMedia_Check_Start(true);
                 });
                 for (int i = 0; i < 100 && Convert.ToInt32(MediaRow("medium36 gone")["Status"]) != (int)CardBase.MediumFlagReasons.FileMissing; i++)
@@ -340,7 +345,8 @@ namespace Flashcards.Tests
             string handed = null;
             ProgramFixture.Once<frmMediaManager>(f => { handed = f.txtLocalFilePath.Text; f.txtLocalFileTitle.Text = title; f.btnOK.PerformClick(); });
             open();
-            for (int i = 0; i < 100 && app.Do(f => f.MyCardBase.CardsDataSet.Tables["Media"].Select("Title='" + title + "'").Length) == 0; i++)
+            // Until the medium is added and the dialogs have closed (the next test must not run inside their modal loops).
+            for (int i = 0; i < 100 && app.Do(f => f.MyCardBase.CardsDataSet.Tables["Media"].Select("Title='" + title + "'").Length == 0 || Application.OpenForms.Count > 1); i++)
                 System.Threading.Thread.Sleep(100);
             Assert.Equal(File.ReadAllBytes(handed), File.ReadAllBytes(app.Do(f => f.MyCardBase.Medium_GetInfo(Convert.ToInt32(MediaRow(title)["ID"])).FilePath)));
             return handed;
@@ -404,6 +410,7 @@ namespace Flashcards.Tests
                 app.Do(f =>
                 {
                     ProgramFixture.Click(F<ButtonItem>(f, "navbtnSchedule"));
+                    f.panelSchedule.Expanded = true; // the user opens the entry panel
                     F<TextBox>(f, "txtScheduleSubject").Text = "event38";
                     F<ComboBox>(f, "cmbScheduleType").SelectedIndex = 1;
                     F<DevComponents.Editors.DateTimeAdv.DateTimeInput>(f, "dateInputSchedule").Value = DateTime.Now;
