@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -28,8 +29,8 @@ namespace StudyProf_3._0
         /// Shows _strMessage and, when given, the exception's message. _bolSilent skips the dialog
         /// and only writes to the trace. _bolShowDetails adds the exception's type and stack trace,
         /// for errors of the program or the system; the callers pass false for a setup cancelled
-        /// by the user and for a missing file of the installation. The program is not ended here;
-        /// the callers decide how to go on.
+        /// by the user and for a missing file of the installation. When the card base file did not
+        /// load, the repair is offered. The program is not ended here; the callers decide how to go on.
         /// </summary>
         internal void Handle(string _strMessage, Exception _ex, frmMain _owner, bool _bolSilent, bool _bolShowDetails)
         {
@@ -61,6 +62,20 @@ namespace StudyProf_3._0
                 MessageBox.Show(_owner, _strText, _strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             else
                 MessageBox.Show(_strText, _strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+            // A card base file that is there but did not load (its schema refuses it, e.g. a card ID
+            // that stands twice) may be damaged: the repair removes such cards after a backup copy
+            // of the file, and the next start loads it.
+            if (_ex != null && _owner != null && _owner.MyCardBase != null && !_owner.MyCardBase.Ready &&
+                File.Exists(_owner.MyCardBase.CardBaseDataSetFilePath) &&
+                MessageBox.Show(_owner.ResMan.GetString("strExceptionReport_ConfirmRepair"), _strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                using (frmWait _dlgWait = new frmWait())
+                {
+                    _dlgWait.ActionStart(_owner, frmWait.WaitActions.RepairDatabase);
+                    MessageBox.Show(_owner.ResMan.GetString(_dlgWait.bolActionSuccess ? "strExceptionReport_RepairSuccess" : "strExceptionReport_RepairError"), _strCaption);
+                }
+            }
         }
     }
 }

@@ -289,6 +289,28 @@ namespace Flashcards.Tests
             Assert.NotEmpty(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "StudyProf3_BackupBeforeRestore_*"));
         }
 
+        [Fact]
+        public void CardBaseThatNoLongerLoadsIsRepairedOnRequest()
+        {
+            Setup kept = MakeUnitWithCard("Undamaged");
+            string db = app.Do(f => f.MyCardBase.CardBaseDataSetFilePath);
+            app.Do(f => f.MyCardBase.CardsDataSet.WriteXml(db));
+            // A second card under the ID of another: the schema's key refuses the file at the next start.
+            XDocument doc = XDocument.Load(db);
+            XElement twin = new XElement(doc.Root.Elements("FlashCards").First(c => (string)c.Element("UniqueID") == kept.CardUid));
+            twin.Element("UniqueID").Value = "twin";
+            doc.Root.Add(twin);
+            doc.Save(db);
+            foreach (DialogResult answer in new[] { DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.OK })
+                ProgramFixture.OnceMessageBox(answer); // the load error, the repair offer, its result, the failed connection
+            app.Do(f => typeof(CardBase).GetField("bolReady", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f.MyCardBase, false)); // as at a start
+            Assert.False((bool)app.Call("App_CheckRequirements"));
+            Assert.True(File.Exists(db + ".backup") || File.Exists(db + ".backup_1"));
+            Assert.True((bool)app.Call("App_CheckRequirements")); // the next start
+            Assert.NotEqual(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(kept.CardUid)));
+            Assert.Equal(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists("twin")));
+        }
+
         [Theory]
         [InlineData(false, 0)]
         [InlineData(true, 2)]
