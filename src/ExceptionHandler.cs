@@ -30,7 +30,8 @@ namespace StudyProf_3._0
         /// and only writes to the trace. _bolShowDetails adds the exception's type and stack trace,
         /// for errors of the program or the system; the callers pass false for a setup cancelled
         /// by the user and for a missing file of the installation. When the card base file did not
-        /// load, the repair is offered. The program is not ended here; the callers decide how to go on.
+        /// load, the repair is offered, and where it fails, a restore from an automatic backup. The
+        /// program is not ended here; the callers decide how to go on.
         /// </summary>
         internal void Handle(string _strMessage, Exception _ex, frmMain _owner, bool _bolSilent, bool _bolShowDetails)
         {
@@ -70,10 +71,30 @@ namespace StudyProf_3._0
                 File.Exists(_owner.MyCardBase.CardBaseDataSetFilePath) &&
                 MessageBox.Show(_owner.ResMan.GetString("strExceptionReport_ConfirmRepair"), _strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                bool _bolRepaired;
                 using (frmWait _dlgWait = new frmWait())
                 {
                     _dlgWait.ActionStart(_owner, frmWait.WaitActions.RepairDatabase);
-                    MessageBox.Show(_owner.ResMan.GetString(_dlgWait.bolActionSuccess ? "strExceptionReport_RepairSuccess" : "strExceptionReport_RepairError"), _strCaption);
+                    _bolRepaired = _dlgWait.bolActionSuccess;
+                }
+                MessageBox.Show(_owner.ResMan.GetString(_bolRepaired ? "strExceptionReport_RepairSuccess" : "strExceptionReport_RepairError"), _strCaption);
+
+                // Where the repair fails, one of the automatic backups of the file can take its place.
+                if (_bolRepaired)
+                    return;
+                using (frmDatabaseRestoreFromBackup _dlgRestore = new frmDatabaseRestoreFromBackup(_owner))
+                {
+                    if (_dlgRestore.ShowDialog() != DialogResult.OK)
+                        return;
+                    try
+                    {
+                        File.Copy((string)((DevComponents.Editors.ComboItem)_dlgRestore.cmbBackups.SelectedItem).Tag, _owner.MyCardBase.CardBaseDataSetFilePath, true);
+                        MessageBox.Show(_owner.ResMan.GetString("strDatabaseRestore_Success"), _strCaption);
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show(_owner.ResMan.GetString("strDatabaseRestore_Error"), _strCaption);
+                    }
                 }
             }
         }

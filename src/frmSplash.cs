@@ -55,10 +55,12 @@ namespace StudyProf_3._0
             }
             finally
             {
-                // App_Load may have ended the message loop already (Application.ExitThread),
-                // which disposes this form.
-                if (!IsDisposed)
-                    Close();
+                // Where the start must not go on (setup cancelled, no card base, trial expired),
+                // App_Load calls Application.ExitThread, which closes this form. The main form's
+                // message loop has not started yet and would still run, so the program ends here.
+                if (IsDisposed || !Visible)
+                    Environment.Exit(0);
+                Close();
             }
         }
     }

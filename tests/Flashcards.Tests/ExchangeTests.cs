@@ -289,6 +289,15 @@ namespace Flashcards.Tests
             Assert.NotEmpty(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "StudyProf3_BackupBeforeRestore_*"));
         }
 
+        /// <summary>The start's connection of the card base, as at a start (nothing connected yet), with the message boxes answered in turn.</summary>
+        private bool ConnectAsAtAStart(params DialogResult[] answers)
+        {
+            foreach (DialogResult answer in answers)
+                ProgramFixture.OnceMessageBox(answer);
+            app.Do(f => typeof(CardBase).GetField("bolReady", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f.MyCardBase, false));
+            return (bool)app.Call("App_CheckRequirements");
+        }
+
         [Fact]
         public void CardBaseThatNoLongerLoadsIsRepairedOnRequest()
         {
@@ -301,14 +310,32 @@ namespace Flashcards.Tests
             twin.Element("UniqueID").Value = "twin";
             doc.Root.Add(twin);
             doc.Save(db);
-            foreach (DialogResult answer in new[] { DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.OK })
-                ProgramFixture.OnceMessageBox(answer); // the load error, the repair offer, its result, the failed connection
-            app.Do(f => typeof(CardBase).GetField("bolReady", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f.MyCardBase, false)); // as at a start
-            Assert.False((bool)app.Call("App_CheckRequirements"));
+            // the load error, the repair offer, its result, the failed connection
+            Assert.False(ConnectAsAtAStart(DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.OK));
             Assert.True(File.Exists(db + ".backup") || File.Exists(db + ".backup_1"));
-            Assert.True((bool)app.Call("App_CheckRequirements")); // the next start
+            Assert.True(ConnectAsAtAStart()); // the next start
             Assert.NotEqual(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(kept.CardUid)));
             Assert.Equal(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists("twin")));
+        }
+
+        [Fact]
+        public void CardBaseThatCannotBeRepairedIsRestoredFromAnAutomaticBackup()
+        {
+            Setup kept = MakeUnitWithCard("AutoBackedUp");
+            string db = app.Do(f => f.MyCardBase.CardBaseDataSetFilePath);
+            string auto = Path.Combine(app.Do(f => f.MyApp.Paths.User_BackupBase), "restore-test.dbbackup");
+            app.Do(f => f.MyCardBase.CardsDataSet.WriteXml(auto));
+            File.WriteAllText(db, new string('x', 100)); // no XML at all: the repair cannot read it either
+            ProgramFixture.Once<frmDatabaseRestoreFromBackup>(r =>
+            {
+                r.cmbBackups.SelectedItem = r.cmbBackups.Items.Cast<DevComponents.Editors.ComboItem>().Single(i => (string)i.Tag == auto);
+                r.btnRestore.PerformClick();
+            });
+            // the load error, the repair offer, its failure, the restore's result, the failed connection
+            Assert.False(ConnectAsAtAStart(DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.OK, DialogResult.OK));
+            File.Delete(auto);
+            Assert.True(ConnectAsAtAStart()); // the next start
+            Assert.NotEqual(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(kept.CardUid)));
         }
 
         [Theory]
