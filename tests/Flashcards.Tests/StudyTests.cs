@@ -284,7 +284,8 @@ namespace Flashcards.Tests
             Func<frmMain, DataGridViewRow> row = f => f.dgvMedia.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToInt32(r.Cells["ID"].Value) == id);
             // The background check of all media (started by entering the module, or by an import) reloads the grid as it goes;
             // each progress step runs the next one inside App_RibbonsAndButtons_RefreshState's DoEvents, so they unwind after the last.
-            Action checkDone = () => { for (int i = 0; i < 200 && app.Do(f => F<System.ComponentModel.BackgroundWorker>(f, "bckgMediaCheck").IsBusy); i++) Thread.Sleep(50); Thread.Sleep(500); };
+            // Done when the worker has ended and the UI thread runs this from its main loop again (24 frames deep here), not from such a handler.
+            Action checkDone = () => { for (int i = 0; i < 600 && app.Do(f => F<System.ComponentModel.BackgroundWorker>(f, "bckgMediaCheck").IsBusy || new System.Diagnostics.StackTrace().FrameCount > 30); i++) Thread.Sleep(50); };
             try
             {
                 checkDone();
