@@ -52,16 +52,6 @@ namespace Flashcards.Tests
 
         private DataRow Card(int id) { return app.Do(f => f.MyCardBase.CardsDataSet.Tables["FlashCards"].Rows.Find(id)); }
 
-        private int NewUnit(string name)
-        {
-            return app.Do(f =>
-            {
-                CardBase.UnitInfoStruct unit = new CardBase.UnitInfoStruct { Name = name, Description = "" };
-                f.MyCardBase.Unit_Add(unit);
-                f.App_GUI_Units_Load(false);
-                return unit.ID;
-            });
-        }
 
         private Node UnitNode(int id) { return app.Do(f => f.MyCardBase.Units_Folders_SelectNodeFromUnitID(id, f.NodeUnits)); }
 
@@ -103,7 +93,7 @@ namespace Flashcards.Tests
         [Fact]
         public void TreeNodesFilterTheGrid()
         {
-            int unit = NewUnit(Name("Browse"));
+            int unit = app.NewUnit(Name("Browse"));
             int inUnit = NewCard("in unit", fc => fc.UnitIDs.Add(unit));
             int marked = NewCard("marked", fc => fc.Marked = true);
             Show(app.Main.NodeAllCards);
@@ -277,7 +267,7 @@ namespace Flashcards.Tests
         public void PanicButtonShiftsDueDatesOfTheChosenUnit()
         {
             string name = Name("Panic");
-            int unit = NewUnit(name);
+            int unit = app.NewUnit(name);
             DateTime due = DateTime.Today.AddDays(2);
             int inUnit = NewCard("panic in", fc => { fc.UnitIDs.Add(unit); fc.assignDueDate(due); });
             int outside = NewCard("panic out", fc => fc.assignDueDate(due));

@@ -137,6 +137,18 @@ namespace Flashcards.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
+        /// <summary>A new unit in the card base, shown in the unit trees.</summary>
+        public int NewUnit(string name)
+        {
+            return Do(f =>
+            {
+                CardBase.UnitInfoStruct unit = new CardBase.UnitInfoStruct { Name = name, Description = "" };
+                f.MyCardBase.Unit_Add(unit);
+                f.App_GUI_Units_Load(false);
+                return unit.ID;
+            });
+        }
+
         /// <summary>Calls one of the main form's own methods that is not public.</summary>
         public object Call(string method, params object[] args)
         {

@@ -24,20 +24,10 @@ namespace Flashcards.Tests
 
         public StudyTests(ProgramFixture app) { this.app = app; }
 
-        private static T F<T>(frmMain f, string name) { return (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f); }
+        private static T F<T>(frmMain f, string name) { return ProgramFixture.Private<T>(f, name); }
 
         private static void AnswerInput(string text) { ProgramFixture.Once<frmInputBox>(f => { f.txtInput.Text = text; f.DialogResult = DialogResult.OK; }); }
 
-        private int NewUnit(string name)
-        {
-            return app.Do(f =>
-            {
-                CardBase.UnitInfoStruct u = new CardBase.UnitInfoStruct { Name = name, Description = "" };
-                f.MyCardBase.Unit_Add(u);
-                f.App_GUI_Units_Load(false);
-                return u.ID;
-            });
-        }
 
         /// <summary>A saved card in the unit, in the given folder and due the given number of days from today.</summary>
         private int NewCard(int unitId, string title, int folder, int dueInDays, bool bidirectional = false)
@@ -91,7 +81,7 @@ namespace Flashcards.Tests
         [Fact]
         public void Job11_21_DeskSaveStoresFolderFlagUnitTagsAndNotes()
         {
-            int unit = NewUnit("desk unit 21");
+            int unit = app.NewUnit("desk unit 21");
             app.Do(f =>
             {
                 CardBase.TagInfoStruct tag = new CardBase.TagInfoStruct { Name = "tag21", Description = "" };
@@ -233,7 +223,7 @@ namespace Flashcards.Tests
         [Fact]
         public void Job35_StudySessionPassAndFailMoveCardsAndCountResults()
         {
-            int unit = NewUnit("study unit 35");
+            int unit = app.NewUnit("study unit 35");
             int a = NewCard(unit, "study a", 2, -1);
             int b = NewCard(unit, "study b", 2, -1);
             bool oldNext = StudyProf_3._0.Properties.Settings.Default.bolStudyFailOrPassGoesToNext;
@@ -430,7 +420,7 @@ namespace Flashcards.Tests
         [Fact]
         public void Job39_TodayShowsTheUnitWithDueCards()
         {
-            int unit = NewUnit("today unit 39");
+            int unit = app.NewUnit("today unit 39");
             for (int i = 0; i < 3; i++) NewCard(unit, "today card " + i, 1, -2);
             app.Call("modToday_Refresh");
             app.Do(f =>
@@ -444,7 +434,7 @@ namespace Flashcards.Tests
         [Fact]
         public void StudyQueueShowsBidirectionalBackFirstAndSkipsFlaggedCards()
         {
-            int unit = NewUnit("bidi unit");
+            int unit = app.NewUnit("bidi unit");
             int bidi = NewCard(unit, "bidi", 1, -1, true);
             int flagged = NewCard(unit, "flagged", 1, -1);
             app.Do(f => f.MyCardBase.FlashCard_FlagSet(flagged, true));
@@ -472,7 +462,7 @@ namespace Flashcards.Tests
         [InlineData(9, -1, StudyUnit.StudySuccess.Pass, 9, 0)]  // pass in last folder stays in 9
         public void StudyResultMovesCardsByFolderRules(int folder, int dueInDays, StudyUnit.StudySuccess success, int expectedFolder, int expectedFails)
         {
-            int unit = NewUnit("rules unit " + Guid.NewGuid());
+            int unit = app.NewUnit("rules unit " + Guid.NewGuid());
             int id = NewCard(unit, "rules", folder, dueInDays);
             app.Do(f =>
             {
