@@ -11,14 +11,16 @@ namespace StudyProf_3._0
     /// Checks a licence file (*.sp3license). The file holds Base64 text; decoded it is a 2-byte
     /// big-endian length n, n bytes of the licensee's name in UTF-8, and a 256-byte RSA signature
     /// (PKCS#1 v1.5, SHA-256) over the length and the name. The signature is verified against the
-    /// public key below; only the holder of its private key can issue a licence file, and no such
-    /// key is part of this program.
+    /// public key below. Its modulus was made from no key pair: it is the four SHA-512 hashes of the
+    /// UTF-8 text "Licence check modulus: no private key exists for this number" followed by the
+    /// counter 0, 1, 2, 3 in decimal, concatenated (256 bytes, big-endian), with the top and bottom
+    /// bits set. Nobody knows its factors, so nobody holds a private key and no licence file passes.
     /// </summary>
     class Eunomia
     {
         #region variables
 
-        private const string strPublicKey = "<RSAKeyValue><Modulus>p7cVOSR2qolQLnQjYoMILrqY7JjjfpAdngsBirh4qglmMiSkGM6ymtcS8INQU3Up9tEJ8DMb49rg25XMH8zvWn2meoNfeMf4ql88siRVV+1JjlPeik2crghEGROpnRC3XcAM1EWo0ivIR9w7bvHPa6AGpdIH0NXeaoYNTItEQehmqhOTp5OypWwokJr2ibeIOvlea5ldcypvG/PKojMPUzNTnzV8xkIsoHFeeMH9IuyWqnBScvDLW5j2tPTJ9SJIuUoFEexWG2h75Eu3zLRSa/A0VgODjSrpaMXofyORjii8mV+YUi4cVvW//MufoThjWTqWV5Ga9KoT2W0AWbz6ZQ==</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
+        private const string strPublicKey = "<RSAKeyValue><Modulus>nw55Bz757YDMF9Ez1aoRKJ+lUmeKmYGnj6eaJZwC6NuP0hKFjA/vdkGfKCa/Nd8PrIjFEo5zxoFPMAdWuoK7Zq+lztnOdmXWNmK6cvAyvM1gpL8T4HrEhIUNuBiKfmNwfeFxQCOsVo5wXIhXw+4TEzAYCQGh3Xku/c1j2YV0dZZnQGSotVfchpvIYM5jr7zoc+RKJN5bd1l49/Gs9XqBJAj+NVMLXmhPpgtrDSzZFw+I6NWpltpzhZANTYlbTBp3AmCYKxyxzzAegIQfmaJx3hdeMvYSi5ceyW9DdbEqZvzWDR8TxBv5MWeDk6V2qDsCf+9cMaAoavOGX+gbC2BlLQ==</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
         private const int intSignatureLength = 256;
         private const int intMaxFileLength = 4096;
 
