@@ -340,7 +340,7 @@ namespace StudyProf_3._0
                 dlgOpen.Filter = frmMainHandle.ResMan.GetString("strDataExchange_AllStudyProfFiles") + "|*.studyprof;*.box;*.spbox;*.vocprof;*.csv|"
                     + frmMainHandle.ResMan.GetString("strDataExchange_StudyProfDataFile") + " (*.studyprof)|*.studyprof|"
                     + frmMainHandle.ResMan.GetString("strDataExchange_StudyProfLegacyDataFile") + " (*.box, *.spbox)|*.box;*.spbox|"
-                    + "Vocabulary file (*.vocprof)|*.vocprof|"
+                    + frmMainHandle.ResMan.GetString("strDataExchange_VocProf3File") + " (*.vocprof)|*.vocprof|"
                     + frmMainHandle.ResMan.GetString("strDataExchange_CSVFile") + " (*.csv)|*.csv";
                 if (dlgOpen.ShowDialog(this) == DialogResult.OK)
                 {
@@ -371,6 +371,7 @@ namespace StudyProf_3._0
                     if (!bolLegacyUnitsLoaded)
                     {
                         frmMainHandle.MyCardBase.Units_FolderStructureLoadToTreeView(cmbLegacyUnit.AdvTree, nodeLegacyUnitBase, false, false, true);
+                        wpImportLegacy.PageTitle = frmMainHandle.ResMan.GetString("strDataExchange_ImportLegacyFile");
                         bolLegacyUnitsLoaded = true;
                     }
                     if (txtLegacyCreator.Text.Length == 0)
@@ -467,18 +468,18 @@ namespace StudyProf_3._0
 
             lblPackageInfo.Text = frmMainHandle.ResMan.GetString("frmDataExchange_Import_FileExportDate") + " " + xmlRoot.GetAttribute("date") + Environment.NewLine
                 + frmMainHandle.ResMan.GetString("frmDataExchange_Import_FileInfoSize") + " " + (new FileInfo(_strFilePath).Length / 1024).ToString() + " KB" + Environment.NewLine
-                + frmMainHandle.ResMan.GetString("frmDataExchange_Import_FileInfoStudyStatsIncluded") + " " + (bolPackageStudyStats ? "Yes" : "No") + Environment.NewLine
+                + frmMainHandle.ResMan.GetString("frmDataExchange_Import_FileInfoStudyStatsIncluded") + " " + frmMainHandle.ResMan.GetString(bolPackageStudyStats ? "strGeneral_Yes" : "strGeneral_No") + Environment.NewLine
                 + xmlRoot.GetAttribute("description");
 
             // The rules that take study statistics over are only offered when the package has them.
             cmbConflictRules.Items.Clear();
-            ConflictRule_Add(ConflictRules.SkipAllDuplicates, "Skip cards that already exist");
+            ConflictRule_Add(ConflictRules.SkipAllDuplicates, frmMainHandle.ResMan.GetString("frmDataExchange_Import_SkipAllDuplicates"));
             ConflictRule_Add(ConflictRules.ReplaceAllStrictly, frmMainHandle.ResMan.GetString(bolPackageStudyStats ? "frmDataExchange_Import_ReplaceStrictly" : "frmDataExchange_Import_ReplaceStrictly_NoStats"));
             ConflictRule_Add(ConflictRules.NewerAlwaysWins, frmMainHandle.ResMan.GetString(bolPackageStudyStats ? "frmDataExchange_Import_NewerWinsKeepStudyStats" : "frmDataExchange_Import_NewerWinsKeepStudyStats_NoStats"));
             if (bolPackageStudyStats)
             {
-                ConflictRule_Add(ConflictRules.KeepStudyStatsReplaceContentIfNewer, "Take newer card contents, keep the study statistics");
-                ConflictRule_Add(ConflictRules.KeepContentReplaceStudyStatsIfNewer, "Keep the card contents, take newer study statistics");
+                ConflictRule_Add(ConflictRules.KeepStudyStatsReplaceContentIfNewer, frmMainHandle.ResMan.GetString("frmDataExchange_Import_KeepStudyStatsReplaceContent"));
+                ConflictRule_Add(ConflictRules.KeepContentReplaceStudyStatsIfNewer, frmMainHandle.ResMan.GetString("frmDataExchange_Import_KeepContentReplaceStudyStats"));
             }
             cmbConflictRules.SelectedIndex = 0;
             chkRecalculateDueDates.Checked = !bolPackageStudyStats;

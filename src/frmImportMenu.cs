@@ -30,6 +30,7 @@ namespace StudyProf_3._0
 
         private void frmImportMenu_Load(object sender, EventArgs e)
         {
+            lblPrompt.Text = frmMainHandle.ResMan.GetString("strArgument_ImportPrompt");
             lblFile.Text = Path.GetFileName(strFilePath);
         }
 

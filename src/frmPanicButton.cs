@@ -27,7 +27,7 @@ namespace StudyProf_3._0
             frmMainHandle = this.Owner as frmMain;
 
             // Index 0 stands for all units (-1).
-            cmbUnit.Items.Add("All units");
+            cmbUnit.Items.Add(frmMainHandle.ResMan.GetString("strPanicButton_AllUnits"));
             lstUnitIDs.Add(-1);
             if (frmMainHandle != null)
             {
@@ -59,8 +59,8 @@ namespace StudyProf_3._0
 
         private void Projection_Update()
         {
-            lblDays.Text = sliderDays.Value.ToString() + " days";
             if (frmMainHandle == null) return;
+            lblDays.Text = sliderDays.Value.ToString() + " " + frmMainHandle.ResMan.GetString("strPanicButton_Days");
 
             int _intDueNow, _intDueAfter;
             if (intSelectedUnit == -1)
@@ -73,8 +73,8 @@ namespace StudyProf_3._0
                 _intDueNow = frmMainHandle.MyCardBase.Unit_DueTotal_Projection(intSelectedUnit, 0);
                 _intDueAfter = frmMainHandle.MyCardBase.Unit_DueTotal_Projection(intSelectedUnit, sliderDays.Value);
             }
-            lblDueNow.Text = "Cards due now: " + _intDueNow.ToString();
-            lblProjection.Text = "Projection: " + _intDueAfter.ToString() + " cards due after postponing";
+            lblDueNow.Text = frmMainHandle.ResMan.GetString("strPanicButton_DueNow") + " " + _intDueNow.ToString();
+            lblProjection.Text = frmMainHandle.ResMan.GetString("strPanicButton_Projection").Replace("%X%", _intDueAfter.ToString());
         }
     }
 }

@@ -91,18 +91,18 @@ namespace StudyProf_3._0
         {
             if (_strName.Length == 0)
             {
-                MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_NameMissing"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_NameMissing"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             if (!frmMainHandle.MyCardBase.Tag_NameValid(_strName))
             {
-                MessageBox.Show("The tag name may not contain an apostrophe (').", "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_NameInvalid"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             int _intExistingID = frmMainHandle.MyCardBase.Tags_FindIDByName(_strName, "", false);
             if (_intExistingID != -1 && _intExistingID != _intTagID)
             {
-                MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_NameAlreadyExists"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_NameAlreadyExists"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             return true;
@@ -120,7 +120,7 @@ namespace StudyProf_3._0
             _tag.Description = txtDescription.Text;
             if (!frmMainHandle.MyCardBase.Tag_Update(_tag))
             {
-                MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_CouldNotUpdate"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_CouldNotUpdate"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             strEditingName = _tag.Name;
@@ -138,7 +138,7 @@ namespace StudyProf_3._0
 
             int _intTagID = intEditingTagID;
             intEditingTagID = -1;
-            if (MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_SavePrompt"), "StudyProf 3.0", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_SavePrompt"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 intEditingTagID = _intTagID;
                 Tag_Save();
@@ -169,7 +169,7 @@ namespace StudyProf_3._0
         private void btnDelete_Click(object sender, EventArgs e)
         {
             if (intEditingTagID == -1) return;
-            if (MessageBox.Show("Do you want to delete the tag \"" + strEditingName + "\"?", "StudyProf 3.0", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            if (MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_DeletePrompt").Replace("%name%", strEditingName), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
 
             int _intTagID = intEditingTagID;
             intEditingTagID = -1;
@@ -187,7 +187,7 @@ namespace StudyProf_3._0
             _tag.Description = txtNewDescription.Text;
             if (!frmMainHandle.MyCardBase.Tag_Add(_tag))
             {
-                MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_CouldNotAdd"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(frmMainHandle.ResMan.GetString("strTags_CouldNotAdd"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 

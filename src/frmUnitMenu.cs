@@ -31,6 +31,7 @@ namespace StudyProf_3._0
 
         private void frmUnitMenu_Load(object sender, EventArgs e)
         {
+            btnOK.Text = frmMainHandle.ResMan.GetString("strUnitMenu_ChooseForStudying");
             foreach (CardBase.UnitInfoStruct _unit in lstUnits)
             {
                 lstboxUnits.Items.Add(_unit.Name);

@@ -36,6 +36,7 @@ namespace StudyProf_3._0
         private void frmUnitsManager_Load(object sender, EventArgs e)
         {
             NodeBase.Text = frmMainHandle.ResMan.GetString("strCore_UnitsBaseNodeName");
+            lblPath.Text = lblNewFolder.Text = frmMainHandle.ResMan.GetString("frmUnitsManager_Path");
 
             // The main form's handlers come after the ones wired in the designer and before the
             // ones below, which refresh this dialog and the main form once they are done.
@@ -196,12 +197,12 @@ namespace StudyProf_3._0
 
             if (CHelpers.IsNumeric(_node.Tag))
             {
-                if (MessageBox.Show("Do you want to delete the unit \"" + _node.Text + "\"?", "StudyProf 3.0", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+                if (MessageBox.Show(frmMainHandle.ResMan.GetString("strUnits_DeletePrompt").Replace("%name%", _node.Text), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 frmMainHandle.MyCardBase.Unit_Delete(Convert.ToInt32(_node.Tag));
             }
             else
             {
-                if (MessageBox.Show(frmMainHandle.ResMan.GetString("strUnits_FolderDeletePrompt"), "StudyProf 3.0", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) != DialogResult.OK) return;
+                if (MessageBox.Show(frmMainHandle.ResMan.GetString("strUnits_FolderDeletePrompt"), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) != DialogResult.OK) return;
                 foreach (int _intUnitID in frmMainHandle.MyCardBase.Units_Folders_RetrieveAllUnitsInFolderAndSubFolders(_node))
                 {
                     frmMainHandle.MyCardBase.Unit_Delete(_intUnitID);
@@ -281,12 +282,12 @@ namespace StudyProf_3._0
             {
                 if (!frmMainHandle.MyCardBase.Unit_Name_Check(_strName))
                 {
-                    MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_UnitName_Invalid"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_UnitName_Invalid"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
                 if (Name_ExistsInFolder(_nodeFolder, _strName, true, _node))
                 {
-                    MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_NameAlreadyExists"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_NameAlreadyExists"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
                 CardBase.UnitInfoStruct _unit = new CardBase.UnitInfoStruct();
@@ -295,7 +296,7 @@ namespace StudyProf_3._0
                 _unit.Description = txtDescription.Text;
                 if (!frmMainHandle.MyCardBase.Unit_Update(_unit))
                 {
-                    MessageBox.Show(frmMainHandle.ResMan.GetString("strDatabase_Unit_CouldNotBeUpdated"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(frmMainHandle.ResMan.GetString("strDatabase_Unit_CouldNotBeUpdated"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
                 strShownDescription = _unit.Description;
@@ -304,12 +305,12 @@ namespace StudyProf_3._0
             {
                 if (_strName.Length == 0 || !CardBase.Units_FolderName_IsValid(_strName))
                 {
-                    MessageBox.Show(frmMainHandle.ResMan.GetString("strCore_FolderName_Invalid"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(frmMainHandle.ResMan.GetString("strCore_FolderName_Invalid"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
                 if (Name_ExistsInFolder(_nodeFolder, _strName, false, _node))
                 {
-                    MessageBox.Show(frmMainHandle.ResMan.GetString("strCore_FolderName_AlreadyExists"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(frmMainHandle.ResMan.GetString("strCore_FolderName_AlreadyExists"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -330,7 +331,7 @@ namespace StudyProf_3._0
 
             Node _node = nodeShown;
             nodeShown = null;
-            if (MessageBox.Show(frmMainHandle.ResMan.GetString("strUnits_SavePrompt"), "StudyProf 3.0", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(frmMainHandle.ResMan.GetString("strUnits_SavePrompt"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 nodeShown = _node;
                 Node_Save();
@@ -353,12 +354,12 @@ namespace StudyProf_3._0
 
             if (!frmMainHandle.MyCardBase.Unit_Name_Check(_strName))
             {
-                MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_UnitName_Invalid"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_UnitName_Invalid"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if (Name_ExistsInFolder(_nodeFolder, _strName, true, null))
             {
-                MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_NameAlreadyExists"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(frmMainHandle.ResMan.GetString("strPrompt_NameAlreadyExists"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -367,7 +368,7 @@ namespace StudyProf_3._0
             _unit.Description = txtNewDescription.Text;
             if (!frmMainHandle.MyCardBase.Unit_Add(_unit))
             {
-                MessageBox.Show(frmMainHandle.ResMan.GetString("strDatabase_Unit_CouldNotBeCreated"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(frmMainHandle.ResMan.GetString("strDatabase_Unit_CouldNotBeCreated"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
