@@ -601,18 +601,11 @@ namespace StudyProf_3._0
         /// <summary>
         /// Writes both HTML files into the user cards folder, then adds the card to the card base
         /// (ID -1) or updates its row. Clears IsDirty on success; returns false on any failure.
-        /// A new card whose unique ID is already in the card base is refused before any file is
-        /// written, so the other card's files are not overwritten.
         /// </summary>
         public bool SaveCardToCardBase()
         {
             try
             {
-                if (intID == -1 && MyCardBase.FlashCard_UniqueID_Exists(strUniqueID) != -1)
-                {
-                    return false;
-                }
-
                 string strCardsDir = MyCardBase.frmMainHandle.MyApp.Paths.User_CardBase;
                 File.WriteAllText(Path.Combine(strCardsDir, strFrontFileName), FrontHTML, Encoding.UTF8);
                 File.WriteAllText(Path.Combine(strCardsDir, strBackFileName), BackHTML, Encoding.UTF8);

@@ -213,12 +213,14 @@ namespace StudyProf_3._0
                 if (frmInput.ShowDialog(this) != DialogResult.OK)
                     return;
 
-                int intCodePoint = Char_ParseInput(frmInput.txtInput.Text.Trim());
-                if (intCodePoint < 0)
+                string strChar = frmInput.txtInput.Text.Trim();
+                if (strChar.Length != 1)
                 {
                     MessageBox.Show(frmMainHandle.ResMan.GetString("frmCharMaps_NewCharInvalidPattern"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+
+                int intCodePoint = strChar[0];
 
                 // A character that is already in the map is not added a second time.
                 bool bolAdded = true;
@@ -244,42 +246,6 @@ namespace StudyProf_3._0
                 bolMapsChanged = true;
                 Chars_FillList();
             }
-        }
-
-        /// <summary>
-        /// Accepts one character, or its number as an HTML entity (&amp;#937; or &amp;#x3A9;) or as
-        /// U+03A9. Returns the code point, or -1 if the input matches none of these.
-        /// </summary>
-        private static int Char_ParseInput(string _strInput)
-        {
-            try
-            {
-                string s = _strInput.ToLowerInvariant();
-                if (s.StartsWith("&#x") && s.EndsWith(";"))
-                    return Char_CheckCodePoint(Convert.ToInt32(s.Substring(3, s.Length - 4), 16));
-                if (s.StartsWith("&#") && s.EndsWith(";"))
-                    return Char_CheckCodePoint(Convert.ToInt32(s.Substring(2, s.Length - 3), 10));
-                if (s.StartsWith("u+") && s.Length > 2)
-                    return Char_CheckCodePoint(Convert.ToInt32(s.Substring(2), 16));
-
-                if (_strInput.Length == 1 && !char.IsSurrogate(_strInput[0]))
-                    return Char_CheckCodePoint(_strInput[0]);
-                if (_strInput.Length == 2 && char.IsSurrogatePair(_strInput[0], _strInput[1]))
-                    return char.ConvertToUtf32(_strInput[0], _strInput[1]);
-            }
-            catch (FormatException) { }
-            catch (OverflowException) { }
-            catch (ArgumentException) { }
-
-            return -1;
-        }
-
-        private static int Char_CheckCodePoint(int _intCodePoint)
-        {
-            // Control characters, surrogates and numbers beyond Unicode are not characters to insert.
-            if (_intCodePoint < 0x20 || (_intCodePoint >= 0x7F && _intCodePoint < 0xA0) || (_intCodePoint >= 0xD800 && _intCodePoint <= 0xDFFF) || _intCodePoint > 0x10FFFF)
-                return -1;
-            return _intCodePoint;
         }
 
         private void btnCharDelete_Click(object sender, EventArgs e)

@@ -39,7 +39,6 @@ namespace StudyProf_3._0
             this.chkCheckDatabaseIntegrity.Name = "chkCheckDatabaseIntegrity";
             this.chkCheckDatabaseIntegrity.Size = new System.Drawing.Size(357, 22);
             this.chkCheckDatabaseIntegrity.Text = "Check the card base (card files, units and tags)";
-            this.chkCheckDatabaseIntegrity.CheckedChanged += new System.EventHandler(this.chkOption_CheckedChanged);
             // 
             // chkCheckFileReferences
             // 
@@ -49,7 +48,6 @@ namespace StudyProf_3._0
             this.chkCheckFileReferences.Name = "chkCheckFileReferences";
             this.chkCheckFileReferences.Size = new System.Drawing.Size(357, 22);
             this.chkCheckFileReferences.Text = "Check the media files referenced by cards";
-            this.chkCheckFileReferences.CheckedChanged += new System.EventHandler(this.chkOption_CheckedChanged);
             // 
             // chkCheckMedia
             // 
@@ -59,7 +57,6 @@ namespace StudyProf_3._0
             this.chkCheckMedia.Name = "chkCheckMedia";
             this.chkCheckMedia.Size = new System.Drawing.Size(357, 22);
             this.chkCheckMedia.Text = "Check the media archive";
-            this.chkCheckMedia.CheckedChanged += new System.EventHandler(this.chkOption_CheckedChanged);
             // 
             // chkRecalculateDueDates
             // 
@@ -67,7 +64,6 @@ namespace StudyProf_3._0
             this.chkRecalculateDueDates.Name = "chkRecalculateDueDates";
             this.chkRecalculateDueDates.Size = new System.Drawing.Size(357, 22);
             this.chkRecalculateDueDates.Text = "Recalculate the due dates of all cards";
-            this.chkRecalculateDueDates.CheckedChanged += new System.EventHandler(this.chkOption_CheckedChanged);
             // 
             // btnOK
             // 

@@ -23,11 +23,5 @@ namespace StudyProf_3._0
         {
             InitializeComponent();
         }
-
-        private void chkOption_CheckedChanged(object sender, EventArgs e)
-        {
-            // OK only makes sense with at least one check selected.
-            btnOK.Enabled = chkCheckDatabaseIntegrity.Checked || chkCheckFileReferences.Checked || chkCheckMedia.Checked || chkRecalculateDueDates.Checked;
-        }
     }
 }

@@ -37,7 +37,6 @@ namespace StudyProf_3._0
             this.chkEmptyCardBin.Name = "chkEmptyCardBin";
             this.chkEmptyCardBin.Size = new System.Drawing.Size(327, 22);
             this.chkEmptyCardBin.Text = "Empty the card bin";
-            this.chkEmptyCardBin.CheckedChanged += new System.EventHandler(this.chkBin_CheckedChanged);
             // 
             // chkEmptyMediaBin
             // 
@@ -47,7 +46,6 @@ namespace StudyProf_3._0
             this.chkEmptyMediaBin.Name = "chkEmptyMediaBin";
             this.chkEmptyMediaBin.Size = new System.Drawing.Size(327, 22);
             this.chkEmptyMediaBin.Text = "Empty the media bin";
-            this.chkEmptyMediaBin.CheckedChanged += new System.EventHandler(this.chkBin_CheckedChanged);
             // 
             // btnOK
             // 

@@ -21,11 +21,5 @@ namespace StudyProf_3._0
         {
             InitializeComponent();
         }
-
-        private void chkBin_CheckedChanged(object sender, EventArgs e)
-        {
-            // OK only makes sense with at least one bin selected.
-            btnOK.Enabled = chkEmptyCardBin.Checked || chkEmptyMediaBin.Checked;
-        }
     }
 }

@@ -23,7 +23,6 @@ namespace StudyProf_3._0
             this.chkTypeLocalFile = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.lblLinkAddress = new DevComponents.DotNetBar.LabelX();
             this.txtLinkAddress = new DevComponents.DotNetBar.Controls.TextBoxX();
-            this.btnBrowse = new DevComponents.DotNetBar.ButtonX();
             this.btnOK = new DevComponents.DotNetBar.ButtonX();
             this.btnCancel = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
@@ -65,7 +64,6 @@ namespace StudyProf_3._0
             this.chkTypeWeb.Size = new System.Drawing.Size(100, 22);
             this.chkTypeWeb.TabIndex = 3;
             this.chkTypeWeb.Text = "Web page";
-            this.chkTypeWeb.CheckedChanged += new System.EventHandler(this.chkType_CheckedChanged);
             // 
             // chkTypeMail
             // 
@@ -76,7 +74,6 @@ namespace StudyProf_3._0
             this.chkTypeMail.Size = new System.Drawing.Size(100, 22);
             this.chkTypeMail.TabIndex = 4;
             this.chkTypeMail.Text = "E-mail";
-            this.chkTypeMail.CheckedChanged += new System.EventHandler(this.chkType_CheckedChanged);
             // 
             // chkTypeLocalFile
             // 
@@ -87,7 +84,6 @@ namespace StudyProf_3._0
             this.chkTypeLocalFile.Size = new System.Drawing.Size(102, 22);
             this.chkTypeLocalFile.TabIndex = 5;
             this.chkTypeLocalFile.Text = "Local file";
-            this.chkTypeLocalFile.CheckedChanged += new System.EventHandler(this.chkType_CheckedChanged);
             // 
             // lblLinkAddress
             // 
@@ -105,26 +101,12 @@ namespace StudyProf_3._0
             this.txtLinkAddress.Name = "txtLinkAddress";
             this.txtLinkAddress.Size = new System.Drawing.Size(310, 22);
             this.txtLinkAddress.TabIndex = 7;
-            this.txtLinkAddress.TextChanged += new System.EventHandler(this.txtLinkAddress_TextChanged);
-            // 
-            // btnBrowse
-            // 
-            this.btnBrowse.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnBrowse.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnBrowse.Location = new System.Drawing.Point(396, 75);
-            this.btnBrowse.Name = "btnBrowse";
-            this.btnBrowse.Size = new System.Drawing.Size(32, 24);
-            this.btnBrowse.TabIndex = 8;
-            this.btnBrowse.Text = "...";
-            this.btnBrowse.Visible = false;
-            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // btnOK
             // 
             this.btnOK.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnOK.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnOK.Enabled = false;
             this.btnOK.Location = new System.Drawing.Point(266, 112);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(78, 26);
@@ -155,7 +137,6 @@ namespace StudyProf_3._0
             this.Controls.Add(this.chkTypeLocalFile);
             this.Controls.Add(this.lblLinkAddress);
             this.Controls.Add(this.txtLinkAddress);
-            this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.DoubleBuffered = true;
@@ -168,7 +149,6 @@ namespace StudyProf_3._0
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Insert Hyperlink";
-            this.Shown += new System.EventHandler(this.frmHyperlinkInsert_Shown);
             this.ResumeLayout(false);
 
         }
@@ -181,7 +161,6 @@ namespace StudyProf_3._0
         internal DevComponents.DotNetBar.Controls.CheckBoxX chkTypeLocalFile;
         private DevComponents.DotNetBar.LabelX lblLinkAddress;
         internal DevComponents.DotNetBar.Controls.TextBoxX txtLinkAddress;
-        private DevComponents.DotNetBar.ButtonX btnBrowse;
         private DevComponents.DotNetBar.ButtonX btnOK;
         private DevComponents.DotNetBar.ButtonX btnCancel;
     }
