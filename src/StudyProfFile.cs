@@ -19,10 +19,11 @@ namespace StudyProf_3._0
 
         private List<CardBase.UnitInfoStruct> listUnits = new List<CardBase.UnitInfoStruct>();
         private List<CardBase.TagInfoStruct> listTags = new List<CardBase.TagInfoStruct>();
+        private XmlElement XMLRoot;
 
         /// <summary>
-        /// Reads the package at once; a missing file, a package without cardbasedata.db or
-        /// malformed XML throws.
+        /// Reads the package at once; a missing file, a package without cardbasedata.db
+        /// (FileNotFoundException) or malformed XML throws.
         /// </summary>
         internal StudyProfFile(string _strFilePath)
         {
@@ -33,7 +34,7 @@ namespace StudyProf_3._0
             {
                 ZipEntry entryDatabase = Package[strDatabaseFileName];
                 if (entryDatabase == null)
-                    throw new Exception("Database file '" + strDatabaseFileName + "' not found in '" + _strFilePath + "'!");
+                    throw new FileNotFoundException("Database file '" + strDatabaseFileName + "' not found in '" + _strFilePath + "'!");
 
                 using (MemoryStream streamDatabase = new MemoryStream())
                 {
@@ -43,7 +44,7 @@ namespace StudyProf_3._0
                 }
             }
 
-            XmlElement XMLRoot = XMLCardBase.DocumentElement;
+            XMLRoot = XMLCardBase.DocumentElement;
             if (XMLRoot == null || XMLRoot.Name != "studyprofexport")
                 throw new Exception("'" + _strFilePath + "' is no data package.");
 
@@ -91,6 +92,15 @@ namespace StudyProf_3._0
         internal List<CardBase.TagInfoStruct> Tags
         {
             get { return listTags; }
+        }
+
+        /// <summary>
+        /// The root element of the package's cardbasedata.db, with the attributes date,
+        /// description and studystatsincluded.
+        /// </summary>
+        internal XmlElement Root
+        {
+            get { return XMLRoot; }
         }
     }
 }

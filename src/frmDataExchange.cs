@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using Ionic.Zip;
 using StudyProf_3._0.Properties;
 
 namespace StudyProf_3._0
@@ -398,33 +397,15 @@ namespace StudyProf_3._0
         /// </summary>
         private bool ImportPackage_Read(string _strFilePath)
         {
-            XmlDocument xmlPackage = new XmlDocument();
-            xmlPackage.XmlResolver = null;
+            StudyProfFile package;
             try
             {
-                using (ZipFile zipPackage = ZipFile.Read(_strFilePath))
-                {
-                    ZipEntry entryDatabase = null;
-                    foreach (ZipEntry entry in zipPackage)
-                    {
-                        if (entry.FileName.TrimStart('.', '/', '\\').ToLower() == "cardbasedata.db")
-                        {
-                            entryDatabase = entry;
-                            break;
-                        }
-                    }
-                    if (entryDatabase == null)
-                    {
-                        Message_Show(frmMainHandle.ResMan.GetString("strExport_ErrorExtractingDBFile"), MessageBoxIcon.Error);
-                        return false;
-                    }
-                    using (MemoryStream streamDatabase = new MemoryStream())
-                    {
-                        entryDatabase.Extract(streamDatabase);
-                        streamDatabase.Position = 0;
-                        xmlPackage.Load(streamDatabase);
-                    }
-                }
+                package = new StudyProfFile(_strFilePath);
+            }
+            catch (FileNotFoundException)
+            {
+                Message_Show(frmMainHandle.ResMan.GetString("strExport_ErrorExtractingDBFile"), MessageBoxIcon.Error);
+                return false;
             }
             catch (Exception ex)
             {
@@ -432,37 +413,18 @@ namespace StudyProf_3._0
                 return false;
             }
 
-            XmlElement xmlRoot = xmlPackage.DocumentElement;
+            XmlElement xmlRoot = package.Root;
             bool.TryParse(xmlRoot.GetAttribute("studystatsincluded"), out bolPackageStudyStats);
 
-            lstPackageTags.Clear();
+            lstPackageTags = package.Tags;
             lvPackageUnits.Items.Clear();
-            foreach (XmlNode nodeSection in xmlRoot.ChildNodes)
+            foreach (CardBase.UnitInfoStruct unit in package.Units)
             {
-                foreach (XmlNode nodeItem in nodeSection.ChildNodes)
-                {
-                    if ((nodeItem.Name != "unit" && nodeItem.Name != "tag") || nodeItem.Attributes["id"] == null)
-                    {
-                        continue;
-                    }
-                    CardBase.TagInfoStruct itemInfo = new CardBase.TagInfoStruct();
-                    itemInfo.ID = Convert.ToInt32(nodeItem.Attributes["id"].Value);
-                    itemInfo.Name = nodeItem.Attributes["name"] != null ? nodeItem.Attributes["name"].Value : "";
-                    itemInfo.Description = nodeItem.Attributes["description"] != null ? nodeItem.Attributes["description"].Value : "";
-
-                    if (nodeItem.Name == "unit")
-                    {
-                        ListViewItem itemUnit = new ListViewItem(itemInfo.Name);
-                        itemUnit.SubItems.Add(itemInfo.Description);
-                        itemUnit.Tag = itemInfo.ID;
-                        itemUnit.Checked = true;
-                        lvPackageUnits.Items.Add(itemUnit);
-                    }
-                    else if (nodeItem.Name == "tag")
-                    {
-                        lstPackageTags.Add(itemInfo);
-                    }
-                }
+                ListViewItem itemUnit = new ListViewItem(unit.Name);
+                itemUnit.SubItems.Add(unit.Description);
+                itemUnit.Tag = unit.ID;
+                itemUnit.Checked = true;
+                lvPackageUnits.Items.Add(itemUnit);
             }
 
             lblPackageInfo.Text = frmMainHandle.ResMan.GetString("frmDataExchange_Import_FileExportDate") + " " + xmlRoot.GetAttribute("date") + Environment.NewLine
