@@ -28,10 +28,7 @@ namespace Flashcards.Tests
         // the program is shared: leave it in Today mode, where it starts
         public void Dispose() { app.Call("App_ModeChange", frmMain.appModes.Today, false, false); }
 
-        private T Field<T>(string name)
-        {
-            return (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(app.Main);
-        }
+        private T Field<T>(string name) { return ProgramFixture.Private<T>(app.Main, name); }
 
         private void Click(string item) { Click(Field<BaseItem>(item)); }
 

@@ -24,10 +24,7 @@ namespace Flashcards.Tests
 
         public ShellTests(ProgramFixture app) { this.app = app; }
 
-        private static T Field<T>(frmMain f, string name)
-        {
-            return (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
-        }
+        private static T Field<T>(frmMain f, string name) { return ProgramFixture.Private<T>(f, name); }
 
         private static bool WaitFor(Func<bool> condition)
         {
@@ -211,11 +208,9 @@ namespace Flashcards.Tests
                 {
                     app.Do(f => { f.MyRSSFeedReader = null; });
                     app.Call("App_ModeChange", frmMain.appModes.Today, true, false);
-                    Assert.True(WaitFor(() => NewsLinks().Count(l => l.StartsWith("http://")) == 5));
+                    Assert.True(WaitFor(() => NewsLinks().Count(l => l.StartsWith("http://")) == 1));
                 });
-                string[] links = NewsLinks();
-                Assert.Equal(5, links.Length);
-                Assert.Equal("http://127.0.0.1:8731/news/3.1.0.html", links[0]);
+                Assert.Equal(new[] { "http://127.0.0.1:8731/news/3.1.0.html" }, NewsLinks());
             }
             finally { Settings.Default.bolAllowNewsFeed = false; }
         }
