@@ -16,7 +16,6 @@ using Microsoft.VisualBasic.Devices;
 using StudyProf_3._0.Properties;
 
 using VB = Microsoft.VisualBasic;
-using MSHTML;
 using System.Web;
 
 using DevComponents.DotNetBar;

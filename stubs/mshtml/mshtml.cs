@@ -190,12 +190,3 @@ namespace mshtml
     {
     }
 }
-
-// The program names this namespace in a using directive; nothing in it is used. A namespace
-// without a type is not written to the assembly, so one internal marker type keeps it present.
-namespace MSHTML
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
