@@ -2911,8 +2911,8 @@ namespace StudyProf_3._0
                 string strTitle = drMedium["Title"].ToString();
                 string strDescription = drMedium["Description"].ToString();
                 Medium.mediaTypes mediaType = Medium.convertIntToMediaType(Convert.ToInt32(drMedium["Type"]));
-                // Separators are removed from the start of the stored path before joining, so a path
-                // stored as "\name.png" or "/name.png" becomes "name.png" under the media folder.
+                // Every backslash in the stored path is removed and slashes are trimmed from its start
+                // before joining, so "\name.png" or "/name.png" becomes "name.png" under the media folder.
                 string strLocalFilePath = Path.Combine(frmMainHandle.MyApp.Paths.User_MediaBase, drMedium["Path"].ToString().Replace("\\", "").TrimStart('/'));
                 DateTime datCreationDate = Convert.ToDateTime(drMedium["CreationDate"]);
                 DateTime datModificationDate = Convert.ToDateTime(drMedium["ModificationDate"]);

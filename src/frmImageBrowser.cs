@@ -38,10 +38,9 @@ namespace StudyProf_3._0
             if (imgOld != null)
                 imgOld.Dispose();
 
-            bool bolExists = File.Exists(txtImagePath.Text);
-            btnAdd.Enabled = bolExists;
+            btnAdd.Enabled = false;
 
-            if (bolExists)
+            if (File.Exists(txtImagePath.Text))
             {
                 try
                 {
@@ -51,10 +50,10 @@ namespace StudyProf_3._0
                     {
                         picPreview.Image = new Bitmap(img);
                     }
+                    btnAdd.Enabled = true;
                 }
                 catch (Exception)
                 {
-                    // Not a readable image: no preview; the media dialog checks the file itself.
                 }
             }
         }
