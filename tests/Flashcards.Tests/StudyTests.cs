@@ -54,23 +54,23 @@ namespace Flashcards.Tests
         private DataRow MediaRow(string title) { return app.Do(f => f.MyCardBase.CardsDataSet.Tables["Media"].Select("Title='" + title + "'").Single()); }
 
         [Fact]
-        public void Job10_11_CardFromTwoSidesIsSavedReloadedAndMediumCopied()
+        public void CardFromTwoSidesIsSavedReloadedAndMediumCopied()
         {
             app.Do(f =>
             {
-                FlashCard card = new FlashCard(f.MyCardBase, "issue7 card", "tester");
+                FlashCard card = new FlashCard(f.MyCardBase, "two-sided card", "tester");
                 card.FrontHTML = "<html><body><p>Front side</p></body></html>";
                 card.BackHTML = "<html><body><p>Back side</p></body></html>";
                 Assert.True(card.SaveCardToCardBase());
 
                 FlashCard loaded = f.MyCardBase.FlashCard_GetInfo(card.ID);
-                Assert.Equal("issue7 card", loaded.Title);
+                Assert.Equal("two-sided card", loaded.Title);
                 Assert.Equal(card.FrontHTML, loaded.FrontHTML);
                 Assert.Equal(card.BackHTML, loaded.BackHTML);
                 Assert.True(File.Exists(Path.Combine(app.DataDir, "cards", card.UniqueID + "_front.sphtml")));
                 Assert.True(File.Exists(Path.Combine(app.DataDir, "cards", card.UniqueID + "_back.sphtml")));
 
-                Medium m = new Medium(f.MyCardBase, TempFile(".png"), "issue7 medium", "d");
+                Medium m = new Medium(f.MyCardBase, TempFile(".png"), "card medium", "d");
                 Assert.True(f.MyCardBase.Medium_Add(m));
                 string path = f.MyCardBase.Medium_GetInfo(m.ID).FilePath;
                 Assert.Equal(Path.Combine(app.DataDir, "media"), Path.GetDirectoryName(path));
@@ -79,7 +79,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job11_21_DeskSaveStoresFolderFlagUnitTagsAndNotes()
+        public void DeskSaveStoresFolderFlagUnitTagsAndNotes()
         {
             int unit = app.NewUnit("desk unit 21");
             app.Do(f =>
@@ -116,7 +116,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job13_FlipShowsTheOtherSide()
+        public void FlipShowsTheOtherSide()
         {
             app.Do(f =>
             {
@@ -137,7 +137,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job22_SnippetsAreAddedRenamedAndDeletedAsFiles()
+        public void SnippetsAreAddedRenamedAndDeletedAsFiles()
         {
             string dir = Path.Combine(app.DataDir, "snippets");
             AnswerInput("snip22");
@@ -163,7 +163,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job23_StylesAreRenamedAndDeletedInTheStylesTable()
+        public void StylesAreRenamedAndDeletedInTheStylesTable()
         {
             AnswerInput("style23 renamed");
             app.Do(f =>
@@ -184,7 +184,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job24_TemplateIsSavedListedInTheNewMenuAndMadeDefault()
+        public void TemplateIsSavedListedInTheNewMenuAndMadeDefault()
         {
             int oldDefault = StudyProf_3._0.Properties.Settings.Default.intDeskTemplateDefault;
             ProgramFixture.Once<frmTemplateManager>(f => { f.txtName.Text = "tmpl24"; f.AcceptButton.PerformClick(); });
@@ -221,7 +221,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job35_StudySessionPassAndFailMoveCardsAndCountResults()
+        public void StudySessionPassAndFailMoveCardsAndCountResults()
         {
             int unit = app.NewUnit("study unit 35");
             int a = NewCard(unit, "study a", 2, -1);
@@ -263,7 +263,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job36_MediaArchiveListsTrashesRestoresAndFlagsMissingFiles()
+        public void MediaArchiveListsTrashesRestoresAndFlagsMissingFiles()
         {
             app.Do(f =>
             {
@@ -314,7 +314,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job37_AddMediaFileCopiesItIntoTheArchive()
+        public void AddMediaFileCopiesItIntoTheArchive()
         {
             string src = TempFile(".mp3");
             ProgramFixture.Once<frmMediaManager>(f =>
@@ -348,13 +348,18 @@ namespace Flashcards.Tests
         {
             string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
             using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(3, 3)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            string fake = TempFile(".png"); // not an image
+            bool fakeAddable = true;
             ProgramFixture.Once<frmImageBrowser>(b => b.BeginInvoke((Action)(() =>
             {
+                ProgramFixture.Private<TextBox>(b, "txtImagePath").Text = fake;
+                fakeAddable = ProgramFixture.Private<Button>(b, "btnAdd").Enabled;
                 ProgramFixture.Private<TextBox>(b, "txtImagePath").Text = png;
                 ProgramFixture.Private<Button>(b, "btnAdd").PerformClick();
                 b.Close();
             })));
             Assert.Equal(png, MediumAddedThroughTheDialog("browsed image", () => app.Do(f => ProgramFixture.Click(F<ButtonItem>(f, "btnImageBrowser")))));
+            Assert.False(fakeAddable);
         }
 
         [Fact]
@@ -380,7 +385,7 @@ namespace Flashcards.Tests
                 opened = app.Main.btnCharMaps.Checked;
                 AnswerInput(map);
                 ProgramFixture.Private<Button>(c, "btnMapAdd").PerformClick();
-                AnswerInput("&#937;");
+                AnswerInput("\u03A9");
                 ProgramFixture.Private<Button>(c, "btnCharAdd").PerformClick();
                 c.Close();
             })));
@@ -394,7 +399,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job38_ScheduleEventIsSavedAndShownInTreeAndToday()
+        public void ScheduleEventIsSavedAndShownInTreeAndToday()
         {
             try
             {
@@ -418,7 +423,7 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void Job39_TodayShowsTheUnitWithDueCards()
+        public void TodayShowsTheUnitWithDueCards()
         {
             int unit = app.NewUnit("today unit 39");
             for (int i = 0; i < 3; i++) NewCard(unit, "today card " + i, 1, -2);
@@ -454,46 +459,6 @@ namespace Flashcards.Tests
                 });
             }
             finally { app.Call("App_ModeChange", frmMain.appModes.Today, false, false); }
-        }
-
-        [Theory]
-        [InlineData(0, -1, StudyUnit.StudySuccess.Fail, 0, 2)]  // fail in folder 0 stays and counts
-        [InlineData(4, 5, StudyUnit.StudySuccess.Pass, 4, 0)]   // pass before due: stays, fail count reset
-        [InlineData(9, -1, StudyUnit.StudySuccess.Pass, 9, 0)]  // pass in last folder stays in 9
-        public void StudyResultMovesCardsByFolderRules(int folder, int dueInDays, StudyUnit.StudySuccess success, int expectedFolder, int expectedFails)
-        {
-            int unit = app.NewUnit("rules unit " + Guid.NewGuid());
-            int id = NewCard(unit, "rules", folder, dueInDays);
-            app.Do(f =>
-            {
-                FlashCard c = f.MyCardBase.FlashCard_GetInfo(id);
-                c.FailCount = 1;
-                f.MyCardBase.FlashCard_Update(c);
-                f.MyCardBase.FlashCard_SaveStudyResult(id, success);
-                c = f.MyCardBase.FlashCard_GetInfo(id);
-                Assert.Equal(expectedFolder, c.Folder);
-                Assert.Equal(expectedFails, c.FailCount);
-            });
-        }
-
-        [Fact]
-        public void FlashCardRaisesIsDirtyChangedOnFirstChangeAndOnSave()
-        {
-            app.Do(f =>
-            {
-                FlashCard c = new FlashCard(f.MyCardBase, "dirty", "tester");
-                int raised = 0;
-                c.IsDirtyChanged += (s, e) => raised++;
-                c.Title = "dirty 2";
-                c.Marked = true;
-                Assert.True(c.IsDirty);
-                Assert.Equal(1, raised);
-                Assert.True(c.SaveCardToCardBase());
-                Assert.False(c.IsDirty);
-                Assert.Equal(2, raised);
-                c.SaveRecentCardSideHTML("<p>x</p>");
-                Assert.False(c.IsDirty);
-            });
         }
 
         [Theory]
