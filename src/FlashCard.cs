@@ -599,21 +599,21 @@ namespace StudyProf_3._0
         }
 
         /// <summary>
-        /// Writes both HTML files into the user cards folder, then adds the card to the card base
-        /// (ID -1) or updates its row. Clears IsDirty on success; returns false on any failure.
+        /// Adds the card to the card base (ID -1) or updates its row, then writes both HTML files
+        /// into the user cards folder, so a card refused by the card base (its unique ID is taken)
+        /// overwrites no other card's files. Clears IsDirty on success; returns false on any failure.
         /// </summary>
         public bool SaveCardToCardBase()
         {
             try
             {
-                string strCardsDir = MyCardBase.frmMainHandle.MyApp.Paths.User_CardBase;
-                File.WriteAllText(Path.Combine(strCardsDir, strFrontFileName), FrontHTML, Encoding.UTF8);
-                File.WriteAllText(Path.Combine(strCardsDir, strBackFileName), BackHTML, Encoding.UTF8);
-
                 bool bolSaved = (intID == -1) ? MyCardBase.FlashCard_AddToBase(this, true) : MyCardBase.FlashCard_Update(this, true);
 
                 if (bolSaved)
                 {
+                    string strCardsDir = MyCardBase.frmMainHandle.MyApp.Paths.User_CardBase;
+                    File.WriteAllText(Path.Combine(strCardsDir, strFrontFileName), FrontHTML, Encoding.UTF8);
+                    File.WriteAllText(Path.Combine(strCardsDir, strBackFileName), BackHTML, Encoding.UTF8);
                     IsDirty = false;
                 }
                 return bolSaved;
