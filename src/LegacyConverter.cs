@@ -534,6 +534,7 @@ namespace StudyProf_3._0
                         myCard.assignFolderDroppingDate(myFolderDroppingDate);
                         myCard.Folder = intFolderNumber;
                     }
+                    myCard.DueDate_Recalculate();
                             
 
                     // myRTF is reused for every field, so assigning Text replaces any earlier

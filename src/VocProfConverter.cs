@@ -189,9 +189,10 @@ namespace StudyProf_3._0
                             DateTime dateVPFolderDroppingDate = Convert.ToDateTime(VPArticle.Attributes["studyfolderdroppingdate"].Value, System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                             int intVPArticleFailCount = 0;
                             DateTime dateVPArticleDue = DateTime.MaxValue;
+                            int intVPArtStudyFolder = 0;
                             if (bolStudyDataIncluded)
                             {
-                                int intVPArtStudyFolder = Convert.ToInt32(VPArticle.Attributes["studyfolder"].Value);
+                                intVPArtStudyFolder = Convert.ToInt32(VPArticle.Attributes["studyfolder"].Value);
                                 dateVPArticleDue = Convert.ToDateTime(VPArticle.Attributes["duedate"].Value, System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                                 intVPArticleFailCount = Convert.ToInt32(VPArticle.Attributes["failurecount"].Value);
                             }
@@ -218,7 +219,7 @@ namespace StudyProf_3._0
                             Article myVPArticle = new Article(intVPArticleID, strVPArticleDescription, strVPArticleSourceLangCode,
                                 strVPArticleTargetLangCode, strVPArticleAuthorName, intVPArtType, strVPArticleSources, dateVPArticleCreationDate,
                                 dateVPArticleModificationDate, strVPArticleUniqueKey, bolVPArticleMarked, dateVPFolderDroppingDate,
-                                intVPArticleFailCount, dateVPArticleDue, intVPArticleTargetID, tagids, unitids);
+                                intVPArticleFailCount, dateVPArticleDue, intVPArticleTargetID, tagids, unitids, intVPArtStudyFolder);
                             myArticles.Add(myVPArticle);
                         }
 
@@ -485,7 +486,7 @@ namespace StudyProf_3._0
                 String _strTargetLang, String _strCreator, int _intType, String _strSources,
                 DateTime _dateCreation, DateTime _dateModification, String _strUniqueKey, 
                 bool _bolMarked, DateTime _dateFolderDroppingDate, int _intFailCount,
-                DateTime _dateDue, int _intTargetExID, HashSet<int> _tags, HashSet<int> _units)
+                DateTime _dateDue, int _intTargetExID, HashSet<int> _tags, HashSet<int> _units, int _intCardFolder)
             {
                 intID = _intID;
                 strDescription = _strDescription;
@@ -504,6 +505,7 @@ namespace StudyProf_3._0
                 intTargetExID = _intTargetExID;
                 intTags = _tags;
                 intUnits = _units;
+                intCardFolder = _intCardFolder;
             }
         }
 

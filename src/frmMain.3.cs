@@ -33,7 +33,7 @@ namespace StudyProf_3._0
                 imgCol.HeaderText = "";
                 imgCol.ToolTipText = ResMan.GetString("strDatabase_ImageCol_MarkingFlag");
                 imgCol.DefaultCellStyle.NullValue = null;
-                imgCol.SortMode = DataGridViewColumnSortMode.Automatic;
+                imgCol.SortMode = DataGridViewColumnSortMode.NotSortable;
                 imgCol.DisplayIndex = 0;
                 dgvDatabase.Columns.Add(imgCol);
             }
@@ -45,7 +45,7 @@ namespace StudyProf_3._0
             // The search panel's filter is appended only while the filter panel is expanded, the
             // search panel is visible and its filter is not blank. It always starts with " AND ",
             // so it can follow any of the base filters below.
-            string searchFilter = (panelDatabaseFilter.Expanded && dbSearchPanel.Visible && dbSearchPanel.RowFilter.Trim().Length > 0 ? " AND " + dbSearchPanel.RowFilter : "");
+            string searchFilter = (panelDatabaseFilter.Expanded && dbSearchPanel.Visible && dbSearchPanel.RowFilter.Trim().Length > 0 ? " AND (" + dbSearchPanel.RowFilter + ")" : "");
             switch (_viewFilter)
             {
                 case databaseViews.Null:
@@ -486,9 +486,9 @@ namespace StudyProf_3._0
                     }
 
                     bool bolNameExists = false;
-                    // Duplicates are checked only among the direct children of the first tree node
+                    // Duplicates are checked only among the direct children of the units node
                     // that have numeric tags. The name comparison is exact and case-sensitive.
-                    foreach (Node item in DataTreeView.Nodes[0].Nodes)
+                    foreach (Node item in NodeUnits.Nodes)
                     {
                         if (CHelpers.IsNumeric(item.Tag))
                         {

@@ -33,7 +33,7 @@ namespace StudyProf_3._0 {
             int intCountChecked = 0;
 
             foreach (int intLoopCardID in hashAllCardsIDs) {
-                if (e.Cancel == true) {
+                if (this.bckgFullTextSearch.CancellationPending) {
                     this.MyApp.Database.FullTextSearch.bolCanceledByUser = true;
                     this.MyApp.Database.FullTextSearch.bolCancelled = true;
                     break;

@@ -511,7 +511,10 @@ namespace StudyProf_3._0
                             MyWaitFrm.intImportUnitsMapping = MyFrm.intImportUnitsMapping;
                             MyWaitFrm.strImportDataSource = MyFrm.txtImportFile.Text;
                             MyWaitFrm.importTags = MyFrm.importTags;
+                            databaseViews _luView = MyApp.Database.currentView; // remember current id so we can reload it afterwards
+                            modDatabase_View_Change(databaseViews.Null);
                             MyWaitFrm.ActionStart(this, frmWait.WaitActions.ImportData);
+                            modDatabase_View_Change(_luView);
 
                             if (MyWaitFrm.bolActionSuccess == true)
                             { MessageBox.Show(ResMan.GetString("frmWait_ImportSuccess"), "StudyProf 3.0", MessageBoxButtons.OK, MessageBoxIcon.Information); }

@@ -1282,7 +1282,7 @@ namespace StudyProf_3._0
             HashSet<int> hashUnitCardIDs = new HashSet<int>();
             foreach (int intUnitID in this.intSelectedUnitIDs)
             {
-                 HashSet<int> hashSelectedUnitCardIDs = this.frmMainHandle.MyCardBase.Unit_GetAllCards(intUnitID, false, true);
+                 HashSet<int> hashSelectedUnitCardIDs = this.frmMainHandle.MyCardBase.Unit_GetAllCards(intUnitID);
                  hashUnitCardIDs = CHelpers.HashSet_Join(hashUnitCardIDs, hashSelectedUnitCardIDs);
             }
 
@@ -1430,6 +1430,7 @@ namespace StudyProf_3._0
                     thisNewCard.BackHTML = thisNewCard.BackHTML.Replace("</body>", "<p>" + strBack + "</p></body>").Replace("<p>&nbsp;</p>", "");
                     thisNewCard.Title = strTitle;
                     thisNewCard.Marked = ImportCSVOptions.bolFlagging;
+                    thisNewCard.Bidirectional = bolBidirectionality;
                     if (ImportCSVOptions.intAddToUnit != -1)
                     {
                         thisNewCard.UnitIDs.Add(ImportCSVOptions.intAddToUnit);
@@ -1476,7 +1477,7 @@ namespace StudyProf_3._0
                 }
             }
 
-            return true;
+            return isSuccessfull;
 
         }
 
@@ -2463,12 +2464,13 @@ namespace StudyProf_3._0
         /// <summary>
         /// Return to main application thread after performing any action in background thread
         /// This closes the waiting dialog, starts, stops and concludes regardless of what went wrong.
-        /// Use error catching concepts to really inspect outcome.
+        /// An exception the action threw marks it as failed and adds its message to strErrors.
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { this.bolActionSuccess = false; this.strErrors += e.Error.Message; }
             this.frmMainHandle.bolWaitActionProcessing = false;
             this.Close();
         }

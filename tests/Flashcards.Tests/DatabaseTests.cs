@@ -106,6 +106,37 @@ namespace Flashcards.Tests
             Assert.DoesNotContain(inUnit, Grid());
             Show(app.Main.NodeTrash);
             Assert.DoesNotContain(inUnit, Grid());
+
+            // the filter panel: title contains one name OR another; a trashed card stays off All cards
+            string a = Name("orA"), b = Name("orB");
+            int kept = NewCard(a), trashed = NewCard(b);
+            app.Do(f => f.MyCardBase.FlashCard_Trash(trashed));
+            Show(app.Main.NodeAllCards);
+            app.Do(f =>
+            {
+                Field<ExpandablePanel>("panelDatabaseFilter").Expanded = true;
+                SearchPanel panel = Field<SearchPanel>("dbSearchPanel");
+                Control[] row = panel.Controls.Cast<Control>().ToArray(); // per row: operator, criterion, predicate, text, ..., add, remove
+                Criterion(row, 0, a);
+                ((Button)row[9]).PerformClick();
+                Criterion(panel.Controls.Cast<Control>().Skip(11).ToArray(), 1, b);
+            });
+            try { Assert.Equal(new[] { kept }, Grid()); }
+            finally { app.Do(f => Field<ExpandablePanel>("panelDatabaseFilter").Expanded = false); }
+
+            // a click on the flag column's header
+            app.Do(f => typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(f.dgvDatabase, new object[] { new DataGridViewCellMouseEventArgs(f.dgvDatabase.Columns["MarkingFlag"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) }));
+            Assert.Contains(kept, Grid());
+        }
+
+        /// <summary>Sets a search panel row to "operator: title contains text".</summary>
+        private static void Criterion(Control[] row, int op, string text)
+        {
+            ((ComboBox)row[0]).SelectedIndex = op; // AND, OR
+            ((ComboBox)row[1]).SelectedItem = ((ComboBox)row[1]).Items.Cast<DevComponents.Editors.ComboItem>().Single(i => "Title".Equals(i.Tag));
+            ((ComboBox)row[2]).SelectedItem = ((ComboBox)row[2]).Items.Cast<DevComponents.Editors.ComboItem>().Single(i => "LIKE".Equals(i.Tag));
+            row[3].Text = text;
         }
 
         // 27
@@ -117,6 +148,13 @@ namespace Flashcards.Tests
             int byBack = NewCard("other", fc => fc.BackHTML = "<html><body><p><b>" + kw + "</b> here</p></body></html>");
             int none = NewCard("nothing");
             Click("btnSearchDatabase");
+            Search(() => app.Do(f =>
+            {
+                Field<Control>("txtFullTextSearchKeyword").Text = kw;
+                Field<Button>("btnFTSStart").PerformClick();
+                Field<Button>("btnFTSCancel").PerformClick();
+            }));
+            Assert.Equal(app.Do(f => f.ResMan.GetString("strDatabase_FTS_Cancelled")), app.Do(f => Field<Control>("lblFTSStatus").Text));
             Search(() => app.Do(f =>
             {
                 Field<Control>("txtFullTextSearchKeyword").Text = kw;
@@ -229,6 +267,12 @@ namespace Flashcards.Tests
             Node node = UnitNode(unit);
             Assert.Equal(name, node.Text);
             Assert.Contains("<" + unit + ">", (string)Card(card)["UnitsFingerPrint"]);
+            // the same name again: refused, then the prompt is cancelled
+            ProgramFixture.Once<frmInputBox>(b => { b.txtInput.Text = name; b.DialogResult = DialogResult.OK; });
+            ProgramFixture.OnceMessageBox(DialogResult.OK);
+            ProgramFixture.Once<frmInputBox>(b => b.DialogResult = DialogResult.Cancel);
+            Click("btnctxAddToUnit_New");
+            Assert.Single(app.Do(f => f.MyCardBase.Units_GetAll().Where(u => u.Name == name).ToList()));
 
             // what the tree raises when the user has typed a new name over the node (btnctxDBRenameNode starts the edit)
             Cell cell = (Cell)typeof(CellCollection).GetProperty("Item", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(node.Cells, new object[] { 0 });

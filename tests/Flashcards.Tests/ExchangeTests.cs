@@ -69,12 +69,12 @@ namespace Flashcards.Tests
             app.Do(f => f.App_Dialog_DataExchange("", unitId));
         }
 
-        /// <summary>Imports through the wizard; the result message box is answered OK.</summary>
-        private void Import(string path, Action<frmDataExchange> options = null)
+        /// <summary>Imports through the wizard; the result message box is answered OK and its text handed to result.</summary>
+        private void Import(string path, Action<frmDataExchange> options = null, Action<string> result = null)
         {
             // Answered from the message loop, not the timer tick, so a message box it opens (merge units?) gets answered too.
             ProgramFixture.Once<frmDataExchange>(d => d.BeginInvoke((Action)(() => { d.Wizard.NavigateNext(); if (options != null) options(d); Finish(d); })));
-            ProgramFixture.OnceMessageBox(DialogResult.OK);
+            ProgramFixture.OnceMessageBox(DialogResult.OK, result);
             app.Do(f => f.App_Dialog_DataExchange(path, -1));
         }
 
@@ -137,7 +137,10 @@ namespace Flashcards.Tests
                 f.MyCardBase.FlashCard_Update(c, true); // the local copy is now the newer one
             });
             ProgramFixture.OnceMessageBox(DialogResult.Yes); // merge into the unit of the same name
-            Import(pkg, d => d.cmbConflictRules.SelectedItem = d.cmbConflictRules.Items.Cast<ListViewItem>().First(i => (frmDataExchange.ConflictRules)i.Tag == rule));
+            app.Call("App_ModeChange", frmMain.appModes.Database, false, false); // the grid shows the card the import changes
+            app.Do(f => f.DataTreeView.SelectedNode = f.NodeAllCards);
+            try { Import(pkg, d => d.cmbConflictRules.SelectedItem = d.cmbConflictRules.Items.Cast<ListViewItem>().First(i => (frmDataExchange.ConflictRules)i.Tag == rule)); }
+            finally { app.Call("App_ModeChange", frmMain.appModes.Today, false, false); }
             Assert.Equal(packageWins ? s.Name : "changed locally", app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card).Title));
         }
 
@@ -181,12 +184,15 @@ namespace Flashcards.Tests
         {
             string name = "Csv-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string csv = TempFile(".csv");
-            File.WriteAllText(csv, "front;back;title\nf1;b1;" + name + "-1\nf2;b2;" + name + "-2\nf3;b3;" + name + "-3\n");
-            ProgramFixture.Once<frmCSVImport>(c => c.btnOK.PerformClick());
-            Import(csv);
+            File.WriteAllText(csv, "front;back;title\nf1;b1;" + name + "-1\nf2;b2;" + name + "-2\nf3;b3;" + name + "-3\nf4;b4\n"); // the last row is short
+            ProgramFixture.Once<frmCSVImport>(c => { ((System.Data.DataTable)c.dgvData.DataSource).Rows[1]["colBidirectional"] = true; c.btnOK.PerformClick(); });
+            string shown = null;
+            Import(csv, null, t => shown = t);
             List<FlashCard> cards = CardsTitled(name);
             Assert.Equal(3, cards.Count);
             Assert.Contains("<p>b2</p>", cards[1].BackHTML);
+            Assert.Equal(new[] { false, true, false }, cards.Select(c => c.Bidirectional));
+            Assert.StartsWith(app.Do(f => f.ResMan.GetString("strDataExchange_CSVImport_Error")), shown);
         }
 
         private static void WriteLegacyFile(string path, string name, string folder)
@@ -213,6 +219,7 @@ namespace Flashcards.Tests
             List<FlashCard> cards = CardsTitled(name);
             Assert.Single(cards);
             Assert.Equal(2, cards[0].Folder);
+            Assert.Equal(app.Main.MyCardBase.FlashCard_DueDateCalculate(new DateTime(2020, 1, 2), 2), cards[0].DueDate);
         }
 
         [Fact]
@@ -232,23 +239,30 @@ namespace Flashcards.Tests
             string name = "Voc-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string key = Guid.NewGuid().ToString();
             const string date = "01/02/2013 10:00:00";
-            XElement xml = new XElement("vocprofexport", new XAttribute("studystatsincluded", "false"),
+            XElement xml = new XElement("vocprofexport", new XAttribute("studystatsincluded", "true"),
                 new XElement("units", new XElement("unit", new XAttribute("id", 1), new XAttribute("name", name), new XAttribute("description", ""))),
                 new XElement("tags"),
                 new XElement("articles", new XElement("article", new XAttribute("id", 1), new XAttribute("description", name), new XAttribute("sourcelangcode", "deu"),
                     new XAttribute("targetlangcode", "eng"), new XAttribute("authorname", "tests"), new XAttribute("type", 0), new XAttribute("sources", ""),
                     new XAttribute("creationdate", date), new XAttribute("modificationdate", date), new XAttribute("uniquekey", key), new XAttribute("marked", "false"),
-                    new XAttribute("studyfolderdroppingdate", date), new XAttribute("wordid", 7), new XAttribute("tagidfingerprint", ""), new XAttribute("unitidfingerprint", "<1>"))),
+                    new XAttribute("studyfolderdroppingdate", date), new XAttribute("studyfolder", 3), new XAttribute("duedate", "01/10/2013 00:00:00"), new XAttribute("failurecount", 0), new XAttribute("wordid", 7), new XAttribute("tagidfingerprint", ""), new XAttribute("unitidfingerprint", "<1>"))),
                 new XElement("typewords", new XElement("word", new XAttribute("id", 7), new XElement("sourcesynonym", "Haus"),
                     new XElement("targetsynonyms", new XElement("synonym", new XAttribute("ipaword", ""), new XAttribute("examplesentence", ""),
                         new XAttribute("partofspeechid", 0), new XAttribute("soundfileid", 0), "house")))),
                 new XElement("typefillintheblanks"));
+            XElement broken = new XElement(xml.Element("articles").Element("article")); // its word is missing from the file
+            broken.SetAttributeValue("uniquekey", Guid.NewGuid().ToString());
+            broken.SetAttributeValue("wordid", 8);
+            xml.Element("articles").Add(broken);
             string file = TempFile(".vocprof");
             using (ZipFile zip = new ZipFile()) { zip.AddEntry("articles.xml", xml.ToString()); zip.Save(file); }
-            Import(file);
+            string shown = null;
+            Import(file, null, t => shown = t);
+            Assert.StartsWith(app.Do(f => f.ResMan.GetString("frmWait_ImportVocProf3Error")), shown);
             FlashCard card = app.Do(f => f.MyCardBase.FlashCard_GetInfo(f.MyCardBase.FlashCard_UniqueID_Exists(key)));
             Assert.NotNull(card);
             Assert.Contains("house", card.BackHTML);
+            Assert.Equal(new object[] { 3, new DateTime(2013, 1, 10) }, new object[] { card.Folder, card.DueDate });
             Assert.Equal(new[] { name }, app.Do(f => card.UnitIDs.Select(u => f.MyCardBase.Unit_GetInfo(u).Name).ToArray()));
         }
 
@@ -441,9 +455,10 @@ namespace Flashcards.Tests
             Assert.Contains(logged, log);
             FlashCard card = app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card));
             Assert.Equal(new object[] { folder, folder, folder == 0 }, new object[] { card.Folder, card.FailCount, card.Marked });
-            // The sync writes the unit's cards and their images to the device; flagged cards stay off it.
-            Assert.Equal(!card.Marked, File.ReadAllText(Path.Combine(device, "StudyProfPocket", "studyprofdata.xml")).Contains(s.CardUid));
-            Assert.Equal(!card.Marked, File.Exists(Path.Combine(device, "StudyProfPocket", "media", Path.GetFileName(s.MediumPath))));
+            // The sync writes the unit's cards, flagged ones too, with their flag and images to the device.
+            XElement written = XDocument.Load(Path.Combine(device, "StudyProfPocket", "studyprofdata.xml")).Descendants("card").Single(c => (string)c.Attribute("uniqueid") == s.CardUid);
+            Assert.Equal(card.Marked.ToString(), (string)written.Attribute("flagged"));
+            Assert.True(File.Exists(Path.Combine(device, "StudyProfPocket", "media", Path.GetFileName(s.MediumPath))));
         }
     }
 }
