@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Specialized;
 using System.IO;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -29,7 +31,8 @@ namespace StudyProf_3._0
         /// Shows _strMessage and, when given, the exception's message. _bolSilent skips the dialog
         /// and only writes to the trace. _bolShowDetails adds the exception's type and stack trace,
         /// for errors of the program or the system; the callers pass false for a setup cancelled
-        /// by the user and for a missing file of the installation. When the card base file did not
+        /// by the user and for a missing file of the installation. With the details, sending an
+        /// error report is offered. When the card base file did not
         /// load, the repair is offered, and where it fails, a restore from an automatic backup. The
         /// program is not ended here; the callers decide how to go on.
         /// </summary>
@@ -57,12 +60,35 @@ namespace StudyProf_3._0
             {
             }
 
+            // An error of the program (its details shown) can be sent as a report: the message and
+            // the exception's text go to strURL_ExRequest.
+            bool _bolOfferReport = _bolShowDetails && _ex != null && _owner != null && _owner.ResMan != null;
+            if (_bolOfferReport)
+                _strText += Environment.NewLine + Environment.NewLine + _owner.ResMan.GetString("strExHandler_Request");
+            MessageBoxButtons _buttons = _bolOfferReport ? MessageBoxButtons.YesNo : MessageBoxButtons.OK;
+
             // The main form stays hidden during start-up, so it is only used as the owner once it
             // is visible.
+            DialogResult _result;
             if (_owner != null && !_owner.IsDisposed && _owner.Visible)
-                MessageBox.Show(_owner, _strText, _strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                _result = MessageBox.Show(_owner, _strText, _strCaption, _buttons, MessageBoxIcon.Error);
             else
-                MessageBox.Show(_strText, _strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                _result = MessageBox.Show(_strText, _strCaption, _buttons, MessageBoxIcon.Error);
+
+            if (_bolOfferReport && _result == DialogResult.Yes)
+            {
+                bool _bolSent = true;
+                try
+                {
+                    using (WebClient _client = new WebClient())
+                        _client.UploadValues(_owner.ResMan.GetString("strURL_ExRequest"), new NameValueCollection { { "message", _strMessage }, { "exception", _ex.ToString() } });
+                }
+                catch (Exception)
+                {
+                    _bolSent = false;
+                }
+                MessageBox.Show(_owner.ResMan.GetString(_bolSent ? "strExHandler_RequestOK" : "strExHandler_RequestFail"), _strCaption);
+            }
 
             // A card base file that is there but did not load (its schema refuses it, e.g. a card ID
             // that stands twice) may be damaged: the repair removes such cards after a backup copy

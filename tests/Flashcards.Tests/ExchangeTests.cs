@@ -338,6 +338,37 @@ namespace Flashcards.Tests
             Assert.NotEqual(-1, app.Do(f => f.MyCardBase.FlashCard_UniqueID_Exists(kept.CardUid)));
         }
 
+        [Fact]
+        public void ErrorOfTheProgramIsReportedOnRequest()
+        {
+            string db = app.Do(f => f.MyCardBase.CardBaseDataSetFilePath);
+            app.Do(f => f.MyCardBase.CardsDataSet.WriteXml(db));
+            string good = File.ReadAllText(db);
+            string reports = Path.Combine(ShellTests.FeedsDir(), "reports.txt");
+            long before = File.Exists(reports) ? new FileInfo(reports).Length : 0;
+            string result = null;
+            File.WriteAllText(db, new string('x', 100));
+            // the load error with the offer, the report's result, the repair offer, the failed connection
+            ShellTests.WithFeeds(() =>
+            {
+                ProgramFixture.OnceMessageBox(DialogResult.Yes);
+                ProgramFixture.OnceMessageBox(DialogResult.OK, t => result = t);
+                Assert.False(ConnectAsAtAStart(DialogResult.No, DialogResult.OK));
+            });
+            Assert.Equal(app.Do(f => f.ResMan.GetString("strExHandler_RequestOK")), result);
+            string received;
+            using (FileStream s = File.OpenRead(reports)) { s.Seek(before, SeekOrigin.Begin); received = new StreamReader(s).ReadToEnd(); }
+            Assert.Contains("Could not connect CardBase.", received);
+            Assert.Contains("System.Exception: Cannot load cardbase data.", received);
+            // without the stand-in the report cannot be sent
+            ProgramFixture.OnceMessageBox(DialogResult.Yes);
+            ProgramFixture.OnceMessageBox(DialogResult.OK, t => result = t);
+            Assert.False(ConnectAsAtAStart(DialogResult.No, DialogResult.OK));
+            Assert.Equal(app.Do(f => f.ResMan.GetString("strExHandler_RequestFail")), result);
+            File.WriteAllText(db, good);
+            Assert.True(ConnectAsAtAStart()); // the next start
+        }
+
         [Theory]
         [InlineData(false, 0)]
         [InlineData(true, 2)]

@@ -93,13 +93,14 @@ namespace Flashcards.Tests
         /// <summary>The form MessageBox.Show opens under Mono; its type is not public.</summary>
         public static readonly Type MessageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
 
-        /// <summary>Answers the next message box (MessageBox.Show) that opens, once, with the given result.</summary>
-        public static void OnceMessageBox(DialogResult result)
+        /// <summary>Answers the next message box (MessageBox.Show) that opens, once, with the given result; shown gets its text.</summary>
+        public static void OnceMessageBox(DialogResult result, Action<string> shown = null)
         {
             KeyValuePair<Type, Action<Form>> entry = default(KeyValuePair<Type, Action<Form>>);
             entry = new KeyValuePair<Type, Action<Form>>(MessageBoxForm, f =>
             {
                 lock (handlers) handlers.Remove(entry);
+                shown?.Invoke(Private<string>(f, "msgbox_text"));
                 f.DialogResult = result;
             });
             lock (handlers) handlers.Add(entry);

@@ -36,13 +36,19 @@ namespace Flashcards.Tests
             return false;
         }
 
-        /// <summary>Runs the body while the feed stand-in (stubs/feeds/serve.sh) serves on port 8731.</summary>
-        private static void WithFeeds(Action body)
+        /// <summary>The folder of the feed stand-in, stubs/feeds.</summary>
+        internal static string FeedsDir()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs", "feeds", "serve.sh")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Process server = Process.Start(new ProcessStartInfo("bash", Path.Combine(dir, "stubs", "feeds", "serve.sh")) { UseShellExecute = false });
+            return Path.Combine(dir, "stubs", "feeds");
+        }
+
+        /// <summary>Runs the body while the feed stand-in (stubs/feeds/serve.sh) serves on port 8731.</summary>
+        internal static void WithFeeds(Action body)
+        {
+            Process server = Process.Start(new ProcessStartInfo("bash", Path.Combine(FeedsDir(), "serve.sh")) { UseShellExecute = false });
             try
             {
                 WaitFor(() => { try { using (new TcpClient("127.0.0.1", 8731)) return true; } catch (SocketException) { return false; } });
