@@ -8,8 +8,8 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-	// Common base: a control with a ToolStrip that shows the Items.
-	public class ItemStripControl : Control, ISupportInitialize
+	// Common base: a control with a ToolStrip that shows the Items (scrollable, for ItemPanel).
+	public class ItemStripControl : ScrollableControl, ISupportInitialize
 	{
 		internal readonly ToolStrip strip = new ToolStrip();
 
@@ -116,6 +116,7 @@ namespace DevComponents.DotNetBar
 		protected override void OnControlRemoved(ControlEventArgs e) { base.OnControlRemoved(e); UpdateStrip(); }
 
 		// The strip shows only when an item has something to show; it fills the panel unless other controls share it.
+		// Alone, it grows in the panel's orientation to what its items need, and the panel scrolls to them.
 		private void UpdateStrip()
 		{
 			if (Items == null) return;
@@ -126,8 +127,27 @@ namespace DevComponents.DotNetBar
 				if (cc == null || cc.Control != null) show = true;
 			}
 			strip.Visible = show;
-			strip.Dock = Controls.Count > 1 ? DockStyle.Top : DockStyle.Fill;
+			strip.Dock = Controls.Count > 1 ? DockStyle.Top : DockStyle.None;
+			strip.AutoSize = Controls.Count > 1;
+			LayoutOrientation = orientation;   // a Dock change makes Mono's strip horizontal
 			if (Controls.Count > 1) strip.SendToBack();
+			PerformLayout();
+		}
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			// A scroll bar takes its room from the other direction. Mono's scrolling fails in a panel that is
+			// not wider (higher) than a scroll bar, so such a panel shows only what fits.
+			bool vertical = orientation == eOrientation.Vertical;
+			Size client = ClientSize;
+			AutoScroll = strip.Dock == DockStyle.None && (vertical ? client.Width > SystemInformation.VerticalScrollBarWidth : client.Height > SystemInformation.HorizontalScrollBarHeight);
+			if (strip.Dock == DockStyle.None)
+			{
+				Size need = ItemContainer.Measure(strip, vertical);
+				strip.Bounds = !AutoScroll ? ClientRectangle : new Rectangle(AutoScrollPosition, vertical
+					? new Size(client.Width - (need.Height > client.Height ? SystemInformation.VerticalScrollBarWidth : 0), Math.Max(need.Height, client.Height))
+					: new Size(Math.Max(need.Width, client.Width), client.Height - (need.Width > client.Width ? SystemInformation.HorizontalScrollBarHeight : 0)));
+			}
+			base.OnLayout(levent);
 		}
 	}
 

@@ -16,14 +16,36 @@ namespace DevComponents.DotNetBar
 	}
 
 	// Hosts a control among the items at the size the item wants (Mono's host would shrink it to its slot).
+	// The control is placed again after each layout of the owner, as its wanted size can change while its
+	// slot stays (e.g. a nested item container whose items got their texts later), and a control whose
+	// size stays is laid out again, so nested containers follow.
 	internal class HostItem : ToolStripControlHost
 	{
 		private readonly Func<Size> wanted;
+		private ToolStrip owner;
 		public HostItem(Control c, Func<Size> wanted) : base(c) { this.wanted = wanted; }
 		public override Size GetPreferredSize(Size constrainingSize) { return wanted() + Padding.Size; }
 		protected override void OnBoundsChanged()
 		{
 			base.OnBoundsChanged();
+			Place();
+		}
+		protected override void OnOwnerChanged(EventArgs e)
+		{
+			base.OnOwnerChanged(e);
+			if (owner != null) owner.LayoutCompleted -= OwnerLaidOut;
+			owner = Owner;
+			if (owner != null) owner.LayoutCompleted += OwnerLaidOut;
+		}
+		private void OwnerLaidOut(object sender, EventArgs e)
+		{
+			if (Control == null) return;
+			Rectangle before = Control.Bounds;
+			Place();
+			if (Control.Bounds == before) Control.PerformLayout();
+		}
+		private void Place()
+		{
 			Size w = wanted();
 			if (Control != null && !w.IsEmpty)
 				Control.Bounds = new Rectangle(Bounds.X + Math.Max(0, (Bounds.Width - w.Width) / 2), Bounds.Y + Math.Max(0, (Bounds.Height - w.Height) / 2), w.Width, w.Height);
