@@ -132,13 +132,32 @@ namespace Flashcards.Tests
         [Fact]
         public void ClosingSavesTheDataAndTheSettings()
         {
-            // App_Close only saves; the exit button ends the thread after it.
+            // The File menu's exit button saves, then ends the program's thread, so a program of its own is started for it.
             string unit = "Shell close " + Guid.NewGuid().ToString("N");
             DateTime before = DateTime.Now;
-            app.Do(f => f.MyCardBase.Unit_Add(new CardBase.UnitInfoStruct { Name = unit, Description = "" }));
-            app.Call("App_Close");
-            Assert.Contains(unit, File.ReadAllText(Path.Combine(app.DataDir, "cardbasedata.db")));
-            Assert.True(Settings.Default.dateLastLogin >= before);
+            try
+            {
+                using (ProgramFixture own = new ProgramFixture())
+                {
+                    own.Do(f => f.MyCardBase.Unit_Add(new CardBase.UnitInfoStruct { Name = unit, Description = "" }));
+                    ToolStripItem exit = own.Do(f =>
+                    {
+                        ((ToolStripDropDownItem)ProgramFixture.Private<ToolStripItem>(Field<ButtonItem>(f, "office2007StartButton1"), "view")).ShowDropDown();
+                        return ProgramFixture.Private<ToolStripItem>(Field<ButtonItem>(f, "btnQuickExit"), "view");
+                    });
+                    // shown in the menu, where a click on it lands
+                    Assert.True(own.Do(f => exit.Visible && exit.Owner.GetItemAt(exit.Bounds.X + exit.Width / 2, exit.Bounds.Y + exit.Height / 2) == exit));
+                    own.Main.BeginInvoke((Action)exit.PerformClick);
+                    Assert.True(WaitFor(() => own.Main.IsDisposed));
+                    Assert.Contains(unit, File.ReadAllText(Path.Combine(own.DataDir, "cardbasedata.db")));
+                }
+                Assert.True(Settings.Default.dateLastLogin >= before);
+            }
+            finally
+            {
+                Settings.Default.strUserDataDir = app.DataDir;
+                Settings.Default.Save();
+            }
         }
 
         [Fact]

@@ -420,14 +420,21 @@ namespace Flashcards.Tests
         [Fact]
         public void Job39_TodayShowsTheUnitWithDueCards()
         {
-            int unit = app.NewUnit("today unit 39");
-            for (int i = 0; i < 3; i++) NewCard(unit, "today card " + i, 1, -2);
+            int unit = app.NewUnit("today unit 39"), second = app.NewUnit("today unit 39b");
+            foreach (int u in new[] { unit, second })
+                for (int i = 0; i < 3; i++) NewCard(u, "today card " + i, 1, -2);
             app.Call("modToday_Refresh");
             app.Do(f =>
             {
                 Assert.True(F<ButtonItem>(f, "btnCardsDueCount").Visible);
-                ButtonItem b = F<ItemPanel>(f, "itemPanelDueCards").Items.Cast<BaseItem>().OfType<ButtonItem>().Single(i => i.Tag is int && (int)i.Tag == unit);
+                ItemPanel panel = F<ItemPanel>(f, "itemPanelDueCards");
+                ButtonItem b = panel.Items.Cast<BaseItem>().OfType<ButtonItem>().Single(i => i.Tag is int && (int)i.Tag == unit);
                 Assert.Equal("today unit 39 (3)", b.Text);
+                // the second unit's button is shown too, inside the area the panel scrolls through
+                ToolStripItem v = ProgramFixture.Private<ToolStripItem>(panel.Items.Cast<BaseItem>().Single(i => i.Tag is int && (int)i.Tag == second), "view");
+                Rectangle r = v.Bounds;
+                r.Offset(v.Owner.Location);
+                Assert.True(v.Visible && panel.DisplayRectangle.Contains(r));
             });
         }
 
