@@ -2774,6 +2774,7 @@ namespace StudyProf_3._0
                 case "mpeg":
                 case "mp4":
                 case "mpg":
+                case "avi":
                     return Medium.mediaTypes.Video;
                 case "swf":
                     return Medium.mediaTypes.Flash;
@@ -3402,8 +3403,8 @@ namespace StudyProf_3._0
         public int Schedule_Get_MissedCount()
         {
             DataView dataView = new DataView(CardsDataSet.Tables["Schedule"]);
-            // Items dated before today's date are counted as missed, whether finished or not.
-            dataView.RowFilter = "Date < '" + DateTime.Now.ToString("d", DateTimeFormatInfo.InvariantInfo) + "'";
+            // Unfinished items dated before today's date are counted as missed.
+            dataView.RowFilter = "Date < '" + DateTime.Now.ToString("d", DateTimeFormatInfo.InvariantInfo) + "' AND Finished='false'";
 
             return dataView.Count;
         }

@@ -291,6 +291,7 @@ namespace StudyProf_3._0
                 lblDeskToolTip.BackgroundStyle.BorderColor = System.Drawing.Color.DarkRed;
                 lblDeskToolTip.TextAlignment = StringAlignment.Center;
                 lblDeskToolTip.ForeColor = System.Drawing.Color.DarkRed;
+                lblDeskToolTip.MouseEnter += new EventHandler(lblDeskToolTip_MouseEnter);
                 // The label is added to the browser's parent rather than to the browser, so it can
                 // sit over the page as a sibling control.
                 webbrowser.Parent.Controls.Add(lblDeskToolTip);

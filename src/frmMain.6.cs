@@ -441,6 +441,9 @@ namespace StudyProf_3._0
             dictMediaFileIcons.Add(1, imglstIcons16.Images["mediatype_audio"]);
             dictMediaFileIcons.Add(2, imglstIcons16.Images["mediatype_video"]);
             dictMediaFileIcons.Add(3, imglstIcons16.Images["mediatype_flash"]);
+            // Warning icons, keyed by the negated CardBase.MediumFlagReasons value.
+            dictMediaFileIcons.Add(-1, imglstIcons16.Images["file_missing"]);
+            dictMediaFileIcons.Add(-2, imglstIcons16.Images["file_warning"]);
         }
 
         /// <summary>

@@ -253,8 +253,9 @@ namespace StudyProf_3._0
 			try
 			{
 				// Lets pending window messages run first, so the grid and tree selection counts
-				// read below are current.
-				Application.DoEvents();
+				// read below are current; not while the closed window is disposed, where it would
+				// take the message that ends the program's message loop.
+				if (!this.Disposing) Application.DoEvents();
 				rbbarFont.Enabled = (MyApp.currentMode == appModes.Desk);
 				rbbarParagraph.Enabled = (MyApp.currentMode == appModes.Desk);
 				rbbarMedia.Enabled = (MyApp.currentMode == appModes.Desk);

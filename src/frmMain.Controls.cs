@@ -542,13 +542,13 @@ namespace StudyProf_3._0
                 }
                 else if ((CardBase.MediumFlagReasons)dgvMedia.Rows[e.RowIndex].Cells["Status"].Value == CardBase.MediumFlagReasons.FileSizeTooBig)
                 {
-                    dgvMedia.Rows[e.RowIndex].Cells["StatusIcon"].Value = imglstIcons16.Images["file_warning"];
+                    dgvMedia.Rows[e.RowIndex].Cells["StatusIcon"].Value = dictMediaFileIcons[-2];
 
                     dgvMedia.Rows[e.RowIndex].Cells["StatusIcon"].ToolTipText = ResMan.GetString("strMedia_Warning_FileSize");
                 }
                 else if ((CardBase.MediumFlagReasons)dgvMedia.Rows[e.RowIndex].Cells["Status"].Value == CardBase.MediumFlagReasons.FileMissing)
                 {
-                    dgvMedia.Rows[e.RowIndex].Cells["StatusIcon"].Value = imglstIcons16.Images["file_missing"];
+                    dgvMedia.Rows[e.RowIndex].Cells["StatusIcon"].Value = dictMediaFileIcons[-1];
 
                     dgvMedia.Rows[e.RowIndex].Cells["StatusIcon"].ToolTipText = ResMan.GetString("strMedia_Warning_FileMissing");
                 }

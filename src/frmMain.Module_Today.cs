@@ -60,7 +60,7 @@ namespace StudyProf_3._0
             string strURI = System.Convert.ToString(((ButtonItem)sender).Tag);
             if (strURI == "retry")
             {
-                modToday_NewsFeed_Download(false);
+                modToday_NewsFeed_Download(true);
             }
             else if (strURI == "notallowed")
             {
