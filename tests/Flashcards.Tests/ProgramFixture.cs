@@ -138,6 +138,12 @@ namespace Flashcards.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
+        /// <summary>True when the program's message loop ends within the given time.</summary>
+        public bool Ends(TimeSpan timeout)
+        {
+            return ui.Join(timeout);
+        }
+
         /// <summary>A new unit in the card base, shown in the unit trees.</summary>
         public int NewUnit(string name)
         {

@@ -135,7 +135,7 @@ namespace Flashcards.Tests
         [Fact]
         public void ClosingSavesTheDataAndTheSettings()
         {
-            // The File menu's exit button saves, then ends the program's thread, so a program of its own is started for it.
+            // The File menu's exit button saves, then ends the program's message loop, so a program of its own is started for it.
             string unit = "Shell close " + Guid.NewGuid().ToString("N");
             DateTime before = DateTime.Now;
             try
@@ -143,6 +143,10 @@ namespace Flashcards.Tests
                 using (ProgramFixture own = new ProgramFixture())
                 {
                     own.Do(f => f.MyCardBase.Unit_Add(new CardBase.UnitInfoStruct { Name = unit, Description = "" }));
+                    // after the Database module has shown cards
+                    own.Do(f => new FlashCard(f.MyCardBase, unit, "tester").SaveCardToCardBase());
+                    own.Do(f => ProgramFixture.Click(Field<ButtonItem>(f, "navbtnDatabase")));
+                    Assert.NotEqual(0, own.Do(f => f.dgvDatabase.Rows.Count));
                     ToolStripItem exit = own.Do(f =>
                     {
                         ((ToolStripDropDownItem)ProgramFixture.Private<ToolStripItem>(Field<ButtonItem>(f, "office2007StartButton1"), "view")).ShowDropDown();
@@ -151,7 +155,7 @@ namespace Flashcards.Tests
                     // shown in the menu, where a click on it lands
                     Assert.True(own.Do(f => exit.Visible && exit.Owner.GetItemAt(exit.Bounds.X + exit.Width / 2, exit.Bounds.Y + exit.Height / 2) == exit));
                     own.Main.BeginInvoke((Action)exit.PerformClick);
-                    Assert.True(WaitFor(() => own.Main.IsDisposed));
+                    Assert.True(own.Ends(TimeSpan.FromSeconds(30)), "the program's message loop did not end");
                     Assert.Contains(unit, File.ReadAllText(Path.Combine(own.DataDir, "cardbasedata.db")));
                 }
                 Assert.True(Settings.Default.dateLastLogin >= before);
@@ -251,6 +255,9 @@ namespace Flashcards.Tests
                 Assert.True(WaitFor(() => NewsLinks().SequenceEqual(new[] { "retry" })));
                 app.Call("modToday_NewsFeed_Download", false);
                 Assert.Equal(new[] { "retry" }, NewsLinks());
+                // but the user's "try again" downloads at once
+                Assert.Equal(new[] { "loading" }, app.Do(f => { ProgramFixture.Click(f.itempanelStudyProfNews.Items[0]); return NewsLinks(); }));
+                Assert.True(WaitFor(() => NewsLinks().SequenceEqual(new[] { "retry" })));
             }
             finally
             {

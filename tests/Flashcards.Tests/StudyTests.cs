@@ -268,9 +268,10 @@ namespace Flashcards.Tests
             app.Do(f =>
             {
                 f.MyCardBase.Medium_Add(new Medium(f.MyCardBase, TempFile(".jpg"), "medium36", ""));
-                f.MyCardBase.Medium_Add(new Medium(f.MyCardBase, TempFile(".jpg"), "medium36 gone", ""));
+                f.MyCardBase.Medium_Add(new Medium(f.MyCardBase, TempFile(".avi"), "medium36 gone", "")); // a video, as the add dialog offers
             });
             int id = Convert.ToInt32(MediaRow("medium36")["ID"]);
+            Assert.Equal((int)Medium.mediaTypes.Video, Convert.ToInt32(MediaRow("medium36 gone")["Type"]));
             Func<frmMain, DataGridViewRow> row = f => f.dgvMedia.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToInt32(r.Cells["ID"].Value) == id);
             // The background check of all media (started by entering the module, or by an import) reloads the grid as it goes;
             // each progress step runs the next one inside App_RibbonsAndButtons_RefreshState's DoEvents, so they unwind after the last.
@@ -309,6 +310,16 @@ namespace Flashcards.Tests
                     Thread.Sleep(100);
                 Assert.Equal((int)CardBase.MediumFlagReasons.FileMissing, Convert.ToInt32(MediaRow("medium36 gone")["Status"]));
                 Assert.Equal((int)CardBase.MediumFlagReasons.OK, Convert.ToInt32(MediaRow("medium36")["Status"]));
+                checkDone();
+                app.Do(f =>
+                {
+                    // Painting the flagged row again leaves its icon as it is (a new icon would paint the grid without end).
+                    DataGridViewRow r = f.dgvMedia.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToInt32(x.Cells["ID"].Value) == gone);
+                    Assert.NotNull(r.Cells["ID"].FormattedValue); // formats the row as a paint does
+                    object icon = r.Cells["StatusIcon"].Value;
+                    Assert.NotNull(r.Cells["ID"].FormattedValue);
+                    Assert.Same(icon, r.Cells["StatusIcon"].Value);
+                });
             }
             finally { app.Call("App_ModeChange", frmMain.appModes.Today, false, false); }
         }
@@ -428,6 +439,12 @@ namespace Flashcards.Tests
             int unit = app.NewUnit("today unit 39"), second = app.NewUnit("today unit 39b");
             foreach (int u in new[] { unit, second })
                 for (int i = 0; i < 3; i++) NewCard(u, "today card " + i, 1, -2);
+            app.Do(f =>
+            {
+                // of two past schedule items, the one marked done is not missed
+                f.MyCardBase.Schedule_Add(new CardBase.ScheduleItem("missed 39", "", DateTime.Today.AddDays(-2), false, -1, CardBase.ScheduleTypes.Task));
+                f.MyCardBase.Schedule_Add(new CardBase.ScheduleItem("done 39", "", DateTime.Today.AddDays(-2), true, -1, CardBase.ScheduleTypes.Task));
+            });
             app.Call("modToday_Refresh");
             app.Do(f =>
             {
@@ -440,6 +457,7 @@ namespace Flashcards.Tests
                 Rectangle r = v.Bounds;
                 r.Offset(v.Owner.Location);
                 Assert.True(v.Visible && panel.DisplayRectangle.Contains(r));
+                Assert.Equal("1 missed tasks and events", F<ButtonItem>(f, "btnTodayCalMissed").Text);
             });
         }
 
