@@ -18,12 +18,13 @@ namespace DevComponents.DotNetBar
 	// Hosts a control among the items at the size the item wants (Mono's host would shrink it to its slot).
 	// The control is placed again after each layout of the owner, as its wanted size can change while its
 	// slot stays (e.g. a nested item container whose items got their texts later), and a control whose
-	// size stays is laid out again, so nested containers follow.
+	// size stays is laid out again, so nested containers follow. It has no finalizer: Mono's host disposes
+	// its control from there too, which fails once the program's X connection is closed at exit.
 	internal class HostItem : ToolStripControlHost
 	{
 		private readonly Func<Size> wanted;
 		private ToolStrip owner;
-		public HostItem(Control c, Func<Size> wanted) : base(c) { this.wanted = wanted; }
+		public HostItem(Control c, Func<Size> wanted) : base(c) { this.wanted = wanted; GC.SuppressFinalize(this); }
 		public override Size GetPreferredSize(Size constrainingSize) { return wanted() + Padding.Size; }
 		protected override void OnBoundsChanged()
 		{
