@@ -744,10 +744,15 @@ namespace StudyProf_3._0
         }
         private void App_Dialog_PalmSync()
         {
+            // The merge changes card rows on the wait window's thread, so the grid is switched
+            // to the Null view while the wizard runs and the open view is restored afterwards.
+            databaseViews currentView = MyApp.Database.currentView;
+            this.modDatabase_View_Change(databaseViews.Null);
             using (frmPalmSyncAssist frmPalmSyncAssist = new frmPalmSyncAssist(this))
             {
                 frmPalmSyncAssist.ShowDialog(this);
             }
+            this.modDatabase_View_Change(currentView);
         }
         private void App_Dialog_PanicButton()
         {

@@ -461,10 +461,14 @@ namespace Flashcards.Tests
             using (Process p = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\" \"" + device + "\" \"" + cardbase + "\"") { UseShellExecute = false }))
                 p.WaitForExit();
 
-            bool notFound = false;
+            app.Do(f => f.App_GUI_Units_Load(false));
+            app.Call("App_ModeChange", frmMain.appModes.Database, false, false); // the grid shows the unit whose card the merge changes
+            app.Do(f => f.DataTreeView.SelectedNode = f.MyCardBase.Units_Folders_SelectNodeFromUnitID(s.Unit, f.NodeUnits));
+            bool notFound = false, gridBound = true;
             string log = null;
             ProgramFixture.Once<frmPalmSyncAssist>(w => w.BeginInvoke((Action)(() =>
             {
+                gridBound = app.Main.dgvDatabase.Visible;
                 DevComponents.DotNetBar.Wizard wizard = ProgramFixture.Private<DevComponents.DotNetBar.Wizard>(w, "wizard");
                 DevComponents.DotNetBar.Controls.ComboBoxEx drives = ProgramFixture.Private<DevComponents.DotNetBar.Controls.ComboBoxEx>(w, "cmbDrives");
                 wizard.NavigateNext(); // no mounted drive holds a device here
@@ -480,8 +484,16 @@ namespace Flashcards.Tests
                 wizard.Controls.OfType<Button>().First(b => b.Text == "Finish").PerformClick();
                 if (w.Visible) w.Close();
             })));
-            app.Do(f => ProgramFixture.Click(f.btnPalmSync));
+            List<int> shown;
+            try
+            {
+                app.Do(f => ProgramFixture.Click(f.btnPalmSync));
+                shown = app.Do(f => f.dgvDatabase.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["ID"].Value)).ToList());
+            }
+            finally { app.Call("App_ModeChange", frmMain.appModes.Today, false, false); }
 
+            Assert.False(gridBound); // the grid is not bound to the rows the merge changes
+            Assert.Equal(new[] { s.Card }, shown);
             Assert.True(notFound);
             Assert.Contains(logged, log);
             FlashCard card = app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card));
