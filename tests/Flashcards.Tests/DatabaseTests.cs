@@ -55,11 +55,6 @@ namespace Flashcards.Tests
         /// <summary>Selects a node of the data tree as the user does, which switches the grid's view.</summary>
         private void Show(Node node) { app.Do(f => { f.DataTreeView.SelectedNode = null; f.DataTreeView.SelectedNode = node; }); }
 
-        private List<int> Grid()
-        {
-            return app.Do(f => f.dgvDatabase.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["ID"].Value)).ToList());
-        }
-
         private void SelectRows(params int[] ids)
         {
             app.Do(f =>
@@ -94,15 +89,15 @@ namespace Flashcards.Tests
             int inUnit = NewCard("in unit", fc => fc.UnitIDs.Add(unit));
             int marked = NewCard("marked", fc => fc.Marked = true);
             Show(app.Main.NodeAllCards);
-            Assert.Contains(inUnit, Grid());
-            Assert.Contains(marked, Grid());
+            Assert.Contains(inUnit, app.Grid());
+            Assert.Contains(marked, app.Grid());
             Show(UnitNode(unit));
-            Assert.Equal(new[] { inUnit }, Grid());
+            Assert.Equal(new[] { inUnit }, app.Grid());
             Show(app.Main.NodeMarkedCards);
-            Assert.Contains(marked, Grid());
-            Assert.DoesNotContain(inUnit, Grid());
+            Assert.Contains(marked, app.Grid());
+            Assert.DoesNotContain(inUnit, app.Grid());
             Show(app.Main.NodeTrash);
-            Assert.DoesNotContain(inUnit, Grid());
+            Assert.DoesNotContain(inUnit, app.Grid());
 
             // the filter panel: title contains one name OR another; a trashed card stays off All cards
             string a = Name("orA"), b = Name("orB");
@@ -118,13 +113,13 @@ namespace Flashcards.Tests
                 ((Button)row[9]).PerformClick();
                 Criterion(panel.Controls.Cast<Control>().Skip(11).ToArray(), 1, b);
             });
-            try { Assert.Equal(new[] { kept }, Grid()); }
+            try { Assert.Equal(new[] { kept }, app.Grid()); }
             finally { app.Do(f => Field<ExpandablePanel>("panelDatabaseFilter").Expanded = false); }
 
             // a click on the flag column's header
             app.Do(f => typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(f.dgvDatabase, new object[] { new DataGridViewCellMouseEventArgs(f.dgvDatabase.Columns["MarkingFlag"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) }));
-            Assert.Contains(kept, Grid());
+            Assert.Contains(kept, app.Grid());
         }
 
         /// <summary>Sets a search panel row to "operator: title contains text".</summary>
@@ -157,7 +152,7 @@ namespace Flashcards.Tests
                 Field<Control>("txtFullTextSearchKeyword").Text = kw;
                 Field<Button>("btnFTSStart").PerformClick();
             }));
-            List<int> found = Grid();
+            List<int> found = app.Grid();
             Assert.Contains(byTitle, found);
             Assert.Contains(byBack, found);
             Assert.DoesNotContain(none, found);
@@ -173,7 +168,7 @@ namespace Flashcards.Tests
             app.Do(f => Field<TextBoxItem>("txtQuickSearch").ControlText = kw);
             Search(() => Click("btnQuickSearch"));
             Assert.Equal(frmMain.appModes.Database, app.Do(f => f.MyApp.currentMode));
-            Assert.Equal(new[] { card }, Grid());
+            Assert.Equal(new[] { card }, app.Grid());
         }
 
         // 29
@@ -186,7 +181,7 @@ namespace Flashcards.Tests
             SelectRows(card);
             Click("btnctxDelete");
             Assert.True((bool)Card(card)["Trashed"]);
-            Assert.DoesNotContain(card, Grid());
+            Assert.DoesNotContain(card, app.Grid());
             Show(app.Main.NodeTrash);
             SelectRows(card);
             Click("btnctxRestore");
@@ -280,7 +275,7 @@ namespace Flashcards.Tests
             SelectRows(card);
             Click("btnctxRemoveFromUnit");
             Assert.DoesNotContain("<" + unit + ">", (string)Card(card)["UnitsFingerPrint"]);
-            Assert.Empty(Grid());
+            Assert.Empty(app.Grid());
 
             Click(app.Main.btnctxDBDeleteNode);
             Assert.False(app.Do(f => f.MyCardBase.Unit_Exists(unit)));

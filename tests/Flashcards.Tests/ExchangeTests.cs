@@ -488,7 +488,7 @@ namespace Flashcards.Tests
             try
             {
                 app.Do(f => ProgramFixture.Click(f.btnPalmSync));
-                shown = app.Do(f => f.dgvDatabase.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["ID"].Value)).ToList());
+                shown = app.Grid();
             }
             finally { app.Call("App_ModeChange", frmMain.appModes.Today, false, false); }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -154,6 +155,12 @@ namespace Flashcards.Tests
                 f.App_GUI_Units_Load(false);
                 return unit.ID;
             });
+        }
+
+        /// <summary>The IDs of the cards the Database module's grid shows.</summary>
+        public List<int> Grid()
+        {
+            return Do(f => f.dgvDatabase.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["ID"].Value)).ToList());
         }
 
         /// <summary>Calls one of the main form's own methods that is not public.</summary>
