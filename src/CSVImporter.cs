@@ -17,9 +17,10 @@ namespace StudyProf_3._0
 
         internal System.Data.DataSet GetCSVFile(String _strFilePath, String[] _strDelimiters)
         {
+            TextFieldParser parser = null;
             try
             {
-                TextFieldParser parser = new TextFieldParser(_strFilePath, Encoding.UTF8);
+                parser = new TextFieldParser(_strFilePath, Encoding.UTF8);
                 parser.TextFieldType = FieldType.Delimited;
                 parser.SetDelimiters(_strDelimiters);
                 DataSet dsReturnDataSet = new DataSet("Import");
@@ -43,6 +44,9 @@ namespace StudyProf_3._0
             {
                 _ClassException = ex;
                 return null;
+            } finally
+            {
+                if (parser != null) parser.Close();
             }
         }
     }
