@@ -1662,7 +1662,7 @@ namespace StudyProf_3._0
         public int Tags_FindIDByName(string _strTagName, string _strTagDescription, bool _bolCreateNewIfNotExist = true)
         {
             DataView dataView = new DataView(CardsDataSet.Tables["Tags"]);
-            dataView.RowFilter = "Name='" + _strTagName + "'";
+            dataView.RowFilter = "Name='" + _strTagName.Replace("'", "''") + "'";
 
             if (dataView.Count == 0)
             {
@@ -2158,7 +2158,7 @@ namespace StudyProf_3._0
 
             DataView dView = new DataView(CardsDataSet.Tables["UnitFolders"]);
 
-            dView.RowFilter = "Path='" + _strPath + "'";
+            dView.RowFilter = "Path='" + _strPath.Replace("'", "''") + "'";
             return (dView.Count == 1);
         }
         /// <summary>
