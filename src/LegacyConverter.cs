@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 
@@ -250,7 +251,7 @@ namespace StudyProf_3._0
                         myRTB.Rtf = rtf;
                         // Only the plain text of the RTF is kept. It goes into the last paragraph
                         // by inserting it before the template's closing "</p></body>".
-                        myCard.FrontHTML = myCard.FrontHTML.Replace("</p></body>", myRTB.Text + "</p></body>");
+                        myCard.FrontHTML = myCard.FrontHTML.Replace("</p></body>", WebUtility.HtmlEncode(myRTB.Text) + "</p></body>");
                     }
                         
                     myCard.FrontHTML = myCard.FrontHTML.Replace("</body>", ConvertFile_SPBOX_GetImageHTML(myCards[i].FrontImages, myByteFiles) + "</body>");
@@ -260,7 +261,7 @@ namespace StudyProf_3._0
                     {
                         string rtf = ConvertFile_SPBOX_DecompressRTF(bytBackRTF);
                         myRTB.Rtf = rtf;
-                        myCard.BackHTML = myCard.BackHTML.Replace("</p></body>", myRTB.Text + "</p></body>");
+                        myCard.BackHTML = myCard.BackHTML.Replace("</p></body>", WebUtility.HtmlEncode(myRTB.Text) + "</p></body>");
                     }
 
                     myCard.BackHTML = myCard.BackHTML.Replace("</body>", ConvertFile_SPBOX_GetImageHTML(myCards[i].BackImages, myByteFiles) + "</body>");
@@ -447,7 +448,7 @@ namespace StudyProf_3._0
                                     myRTF.Text = strSubLine;
                                 }
                                         
-                                myCard.FrontHTML = myCard.FrontHTML.Replace("</p></body>", myRTF.Text + "</p></body>");
+                                myCard.FrontHTML = myCard.FrontHTML.Replace("</p></body>", WebUtility.HtmlEncode(myRTF.Text) + "</p></body>");
                                 continue;
 
                             case 3: // back text
@@ -460,7 +461,7 @@ namespace StudyProf_3._0
                                     myRTF.Text = strSubLine;
                                 }
 
-                                myCard.BackHTML = myCard.BackHTML.Replace("</p></body>", myRTF.Text + "</p></body>");
+                                myCard.BackHTML = myCard.BackHTML.Replace("</p></body>", WebUtility.HtmlEncode(myRTF.Text) + "</p></body>");
                                 continue;
 
                             case 4:
