@@ -106,7 +106,7 @@ namespace StudyProf_3._0
 
                 // Show only for onMouseMove popups. The count keeps rising while the popup is
                 // shown, but this check skips it.
-                if (intMouseStasis >= intPopupAfter && !frmPopup.Visible & myMouseAction == MouseAction.onMouseMove)
+                if (bolEnabled && intMouseStasis >= intPopupAfter && !frmPopup.Visible & myMouseAction == MouseAction.onMouseMove)
                 {
                     //popup
 
@@ -216,6 +216,7 @@ namespace StudyProf_3._0
             frmOwner = _frmOwner;
 
             ptPopupOffset = _ptPopupOffset;
+            bolEnabled = _bolEnabled;
             intPopupAfter = _intPopupAfter;
             myTimer.Enabled = _bolEnabled && _mouseAction == MouseAction.onMouseMove;
             myMouseAction = _mouseAction;
