@@ -524,13 +524,13 @@ using System; using System.Collections.Generic; using System.ComponentModel; usi
 								// For the other date comparisons, the time part is dropped and
 								// only the invariant short date ("d") is written.
 								dateTime = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day);
-								strDateFilter = strCriteria + " <> '" + dateTime.ToString("d", DateTimeFormatInfo.InvariantInfo) + "'";
+								strDateFilter = "(" + strCriteria + " < '" + dateTime.ToString("d", DateTimeFormatInfo.InvariantInfo) + "' OR " + strCriteria + " >= '" + dateTime.AddDays(1).ToString("d", DateTimeFormatInfo.InvariantInfo) + "')";
 							}
 						}
 						else
 						{
 							dateTime = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day);
-							strDateFilter = strCriteria + " > '" + dateTime.ToString("d", DateTimeFormatInfo.InvariantInfo) + "'";
+							strDateFilter = strCriteria + " >= '" + dateTime.AddDays(1).ToString("d", DateTimeFormatInfo.InvariantInfo) + "'";
 						}
 					}
 					else
@@ -543,6 +543,15 @@ using System; using System.Collections.Generic; using System.ComponentModel; usi
 				// Double spaces left by an empty connector or an empty date clause are collapsed,
 				// and the leading blank is trimmed.
 				strRowFilter = strRowFilter.Replace("  ", " ").Trim();
+			}
+			strRowFilter = strRowFilter.Trim();
+			if (strRowFilter.StartsWith("AND ", StringComparison.Ordinal))
+			{
+				strRowFilter = strRowFilter.Substring(4);
+			}
+			else if (strRowFilter.StartsWith("OR ", StringComparison.Ordinal))
+			{
+				strRowFilter = strRowFilter.Substring(3);
 			}
 			RowFilter_Changed(this, new EventArgs());
 		}

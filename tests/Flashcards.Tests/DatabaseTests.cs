@@ -113,7 +113,13 @@ namespace Flashcards.Tests
                 ((Button)row[9]).PerformClick();
                 Criterion(panel.Controls.Cast<Control>().Skip(11).ToArray(), 1, b);
             });
-            try { Assert.Equal(new[] { kept }, app.Grid()); }
+            try
+            {
+                Assert.Equal(new[] { kept }, app.Grid());
+                // with the first row's text cleared the filter is the second row alone, without its OR
+                app.Do(f => Field<SearchPanel>("dbSearchPanel").Controls[3].Text = "");
+                Assert.Empty(app.Grid());
+            }
             finally { app.Do(f => Field<ExpandablePanel>("panelDatabaseFilter").Expanded = false); }
 
             // a click on the flag column's header
