@@ -237,6 +237,10 @@ namespace StudyProf_3._0
         private void DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             UpdateIsDownloading = false;
+            if (e.Cancelled || e.Error != null)
+            {
+                return;
+            }
             bolUpdateDownloaded = true;
             strUpdateDownloadFileLocal = (String)e.UserState;
             if (UpdateDownloadReady != null)
