@@ -44,7 +44,7 @@ namespace StudyProf_3._0
                 return false;
             }
             // Tries each file URL in turn until one resolves to an existing file.
-            for (Match m = Regex.Match(strHTML, "file:///.*\\.png"); m.Success; m = m.NextMatch())
+            for (Match m = Regex.Match(strHTML, "file:///[^\"'<>]*?\\.png"); m.Success; m = m.NextMatch())
             {
                 strEquationPNGPath = m.Captures[0].Value;
                 // LocalPath turns the file URL into a Windows path and decodes escapes such as
