@@ -60,7 +60,7 @@ namespace StudyProf_3._0
                 case databaseViews.DueCards:
                     // Today's date is written as yyyy/MM/dd so that it lines up with the stored
                     // DueDate values in year, month, day order. Cards due today are included.
-                    strFilter = "DueDate <= '" + System.DateTime.Now.ToString("yyyy/MM/dd") + "' AND Trashed = 'false'" + searchFilter;
+                    strFilter = "DueDate <= '" + System.DateTime.Now.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND Trashed = 'false'" + searchFilter;
                     break;
                 case databaseViews.MarkedCards:
                     strFilter = "Marked = 'true' AND Trashed = 'false'" + searchFilter;
@@ -187,7 +187,7 @@ namespace StudyProf_3._0
                     }
                 }
                 // When the grid is narrow, this remainder can drop to zero or below.
-                dgvDatabase.Columns["Title"].Width = remainingWidth;
+                dgvDatabase.Columns["Title"].Width = Math.Max(remainingWidth, dgvDatabase.Columns["Title"].MinimumWidth);
             }
             else
             {
