@@ -129,6 +129,10 @@ namespace StudyProf_3._0
             // This replaces the whole class attribute of the current node, so any classes it
             // already had are dropped.
             IHTMLElement _ctlHTML = currentDOMNode as IHTMLElement;
+            if (_ctlHTML == null)
+            {
+                return;
+            }
 
             // assign it to the class "core_float_left"
             _ctlHTML.setAttribute("class", "core_float_left", 0); 
@@ -269,6 +273,10 @@ namespace StudyProf_3._0
         private void modDesk_HTMLDoc_Table_InsertCol()
         {
             HTMLTable Table = (mshtml.HTMLTable)modDesk_HTMLDoc_RetrieveCurrentTable();
+            if (Table == null)
+            {
+                return;
+            }
 
             // Walks the rows of the table's first child and appends one empty cell to each, then
             // raises cols by one.
@@ -777,7 +785,7 @@ namespace StudyProf_3._0
                     string input2 = _insertHyperlink.txtLinkAddress.Text;
                     if (_insertHyperlink.chkTypeWeb.Checked)
                     {
-                        if (!(input2.ToLower().StartsWith("http://")) && !(input2.ToLower().StartsWith("ftp://")))
+                        if (!(input2.ToLower().StartsWith("http://")) && !(input2.ToLower().StartsWith("https://")) && !(input2.ToLower().StartsWith("ftp://")))
                         {
                             input2 = "http://" + input2;
                         }
@@ -845,7 +853,7 @@ namespace StudyProf_3._0
         #region Cloze Methods
         public string modDesk_FlashCard_CreateScreenshot()
         {
-            string _saveFilePath = "D:\\Desktop\\NewBitmap.bmp";
+            string _saveFilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".bmp");
             Rectangle bounds = webbrowser.ClientRectangle;
             Bitmap bitmap = new Bitmap(webbrowser.ClientRectangle.Width, webbrowser.ClientRectangle.Height);
             Graphics _grphDrawer = Graphics.FromImage(bitmap);
