@@ -250,8 +250,8 @@ namespace StudyProf_3._0
 							}
 							
 							// If the new name equals the current name, the same file is found
-							// here, and answering Yes deletes the snippet itself before the move.
-							if(File.Exists(strNewSnippetPath)) {
+							// here, so no overwrite prompt is shown and the snippet is kept.
+							if(File.Exists(strNewSnippetPath) && !string.Equals(strNewSnippetPath, strSnippetPath, StringComparison.OrdinalIgnoreCase)) {
 								DialogResult overwriteResult = MessageBox.Show(ResMan.GetString("strDesk_Snippet_PromptForOverwrite").Replace("%name%", strSnippetName), "StudyProf 3.0", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);	
 								switch(overwriteResult) {
 									case DialogResult.Yes:
@@ -330,8 +330,8 @@ namespace StudyProf_3._0
 			bool isJustifyRight = doc.queryCommandState("JustifyRight");
 			// queryCommandValue returns the state at the caret; a mixed selection can yield an
 			// empty or null value.
-			string strFontName = ((object)doc.queryCommandValue("FontName")).ToString();
-			string strFontSize = ((object)doc.queryCommandValue("FontSize")).ToString();
+			string strFontName = Convert.ToString((object)doc.queryCommandValue("FontName"));
+			string strFontSize = Convert.ToString((object)doc.queryCommandValue("FontSize"));
 			
 			// An empty font size means the selection has no single size, and a style cannot be
 			// built without one.
