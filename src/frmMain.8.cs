@@ -38,10 +38,11 @@ namespace StudyProf_3._0
                 switch (dr)
                 {
                     case DialogResult.Yes:
-                        // Both branches save with _bolAndNew true, which also prepares the new
-                        // document, so the Yes case does not call modDesk_HTMLDoc_PrepareNew
-                        // itself.
-                        if (MyApp.Desk.FlashCard.ID == -1) modDesk_FlashCard_Save(true); else modDesk_FlashCard_Save(true);
+                        // The current card is saved first; if that fails the current card stays
+                        // on the desk. Otherwise the new document is prepared from the requested
+                        // template.
+                        if (!modDesk_FlashCard_Save(false)) return;
+                        modDesk_HTMLDoc_PrepareNew(_intTemplateID);
                         break;
                     case DialogResult.No:
                         modDesk_HTMLDoc_PrepareNew(_intTemplateID);
@@ -700,13 +701,13 @@ namespace StudyProf_3._0
                 }
             }
 
+            // update name and name of item in treeview (cosmetics)
+            e.Cell.Parent.Text = e.NewText;
+
             // > > update tree in all places it is occuring > >
             MyCardBase.Units_Folders_SaveToDatabase(true
                                                         , dv
                                                         , nodeBase);
-
-            // update name and name of item in treeview (cosmetics)
-            e.Cell.Parent.Text = e.NewText;
 
             this.App_GUI_Units_Load(true);
         }

@@ -276,6 +276,14 @@ namespace Flashcards.Tests
             Cell cell = (Cell)typeof(CellCollection).GetProperty("Item", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(node.Cells, new object[] { 0 });
             app.Do(f => f.DataTreeView_AfterCellEdit(f.DataTreeView, new CellEditEventArgs(cell, name + "x")));
             Assert.Equal(name + "x", app.Do(f => f.MyCardBase.Unit_GetInfo(unit).Name));
+            // a folder renamed the same way keeps its new name when the tree is loaded again
+            Show(app.Main.NodeUnits);
+            ProgramFixture.Once<frmInputBox>(b => { b.txtInput.Text = name + "dir"; b.DialogResult = DialogResult.OK; });
+            Click("btnctxDBAddFolder");
+            Node dir = app.Do(f => f.NodeUnits.Nodes.Cast<Node>().Single(n => n.Text == name + "dir"));
+            cell = (Cell)typeof(CellCollection).GetProperty("Item", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dir.Cells, new object[] { 0 });
+            app.Do(f => { f.DataTreeView_AfterCellEdit(f.DataTreeView, new CellEditEventArgs(cell, name + "dir2")); f.App_GUI_Units_Load(false); });
+            Assert.Equal(new[] { name + "dir2" }, app.Do(f => f.NodeUnits.Nodes.Cast<Node>().Where(n => n.Text.StartsWith(name + "dir")).Select(n => n.Text).ToArray()));
 
             Show(UnitNode(unit));
             SelectRows(card);
