@@ -880,6 +880,9 @@ namespace StudyProf_3._0
         #region "DataTreeView_DragDrop"
         private void DataTreeView_DragDrop(object sender, DragEventArgs e)
         {
+            // DragLeave is not raised after a drop, so node drag-and-drop is turned back on here.
+            DataTreeView.DragDropEnabled = true;
+
             // The mouse locations are relative to the screen, so they must be
             // converted to client coordinates.
             Point pt = DataTreeView.PointToClient(new Point(e.X, e.Y));
