@@ -40,7 +40,7 @@ namespace StudyProf_3._0
                 lblCurrentDocPos.Text = strStatusMessage;
             }
 
-            string currentNodeName = currentDOMNode.nodeName.ToLower();
+            string currentNodeName = (currentDOMNode != null ? currentDOMNode.nodeName.ToLower() : "");
             /* set the context ribbons */
             switch (currentNodeName)
             {
