@@ -299,7 +299,7 @@ namespace StudyProf_3._0
                 FileInfo nextFileInfo = null;
                 foreach (FileInfo fi in arrFiles)
                 {
-                    if (fi.CreationTime > earliest)
+                    if (fi.CreationTime >= earliest && !backupQueue.Contains(fi))
                     {
                         if (nextFileInfo == null || fi.CreationTime < nextFileInfo.CreationTime)
                         {
@@ -780,7 +780,7 @@ namespace StudyProf_3._0
                                 }
 
                                 //Study stats more recent folder tracking date
-                                if (dateCardFolderDroppingDate > thisFlashCard.FolderDroppingDate)
+                                if (bolExportStudyStats && dateCardFolderDroppingDate > thisFlashCard.FolderDroppingDate)
                                 {
                                     thisFlashCard.assignDueDate(dateCardDueDate);
                                     thisFlashCard.FailCount = intCardFailCount;
@@ -820,7 +820,7 @@ namespace StudyProf_3._0
 
                             case frmDataExchange.ConflictRules.KeepContentReplaceStudyStatsIfNewer:
                                 //Study stats more recent folder tracking date
-                                if (dateCardFolderDroppingDate > thisFlashCard.FolderDroppingDate)
+                                if (bolExportStudyStats && dateCardFolderDroppingDate > thisFlashCard.FolderDroppingDate)
                                 {
                                     thisFlashCard.assignDueDate(dateCardDueDate);
                                     thisFlashCard.FailCount = intCardFailCount;

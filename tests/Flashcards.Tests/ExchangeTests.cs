@@ -62,10 +62,10 @@ namespace Flashcards.Tests
             if (d.DialogResult != DialogResult.OK) d.DialogResult = DialogResult.Cancel; // a refused page must not hang the run
         }
 
-        private void Export(int unitId, string path)
+        private void Export(int unitId, string path, bool studyStats = true)
         {
             ProgramFixture.OnceMessageBox(DialogResult.OK);
-            ProgramFixture.Once<frmDataExchange>(d => { d.txtExportFile.Text = path; Finish(d); });
+            ProgramFixture.Once<frmDataExchange>(d => { d.txtExportFile.Text = path; d.chkExportStudyStats.Checked = studyStats; Finish(d); });
             app.Do(f => f.App_Dialog_DataExchange("", unitId));
         }
 
@@ -142,6 +142,23 @@ namespace Flashcards.Tests
             try { Import(pkg, d => d.cmbConflictRules.SelectedItem = d.cmbConflictRules.Items.Cast<ListViewItem>().First(i => (frmDataExchange.ConflictRules)i.Tag == rule)); }
             finally { app.Call("App_ModeChange", frmMain.appModes.Today, false, false); }
             Assert.Equal(packageWins ? s.Name : "changed locally", app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card).Title));
+        }
+
+        [Fact]
+        public void ImportWithoutStudyStatsKeepsTheStudyStatsOfAnExistingCard()
+        {
+            Setup s = MakeUnitWithCard("NoStats");
+            string pkg = TempFile(".studyprof");
+            Export(s.Unit, pkg, false);
+            app.Do(f =>
+            {
+                FlashCard c = f.MyCardBase.FlashCard_GetInfo(s.Card);
+                c.Folder = 3;
+                f.MyCardBase.FlashCard_Update(c);
+            });
+            ProgramFixture.OnceMessageBox(DialogResult.Yes); // merge into the unit of the same name
+            Import(pkg, d => d.cmbConflictRules.SelectedItem = d.cmbConflictRules.Items.Cast<ListViewItem>().First(i => (frmDataExchange.ConflictRules)i.Tag == frmDataExchange.ConflictRules.NewerAlwaysWins));
+            Assert.Equal(3, app.Do(f => f.MyCardBase.FlashCard_GetInfo(s.Card).Folder));
         }
 
         [Fact]
@@ -395,7 +412,7 @@ namespace Flashcards.Tests
             for (int i = 0; i < old.Count; i++)
             {
                 File.WriteAllText(old[i], "x");
-                File.SetLastWriteTime(old[i], new DateTime(2015 + i, 1, 1)); // Mono takes the creation time from this
+                File.SetLastWriteTime(old[i], new DateTime(2015 + Math.Max(i, 1), 1, 1)); // Mono takes the creation time from this; the two oldest share it
             }
             ProgramFixture.OnceMessageBox(DialogResult.OK);
             ProgramFixture.Once<frmBackups>(b => { b.optBackupDelete.Checked = true; b.chkKeepLastThreeBackups.Checked = keepLastThree; b.btnOK.PerformClick(); });
