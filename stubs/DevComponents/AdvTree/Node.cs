@@ -48,7 +48,7 @@ namespace DevComponents.AdvTree
 		}
 
 		// The program treats Tag and TagString as one value: the fixed nodes of the designer get only
-		// TagString ("Units", "AllCards", ...) and are read through Tag (frmMain.8.cs BeforeNodeDrop compares
+		// TagString ("Units", "AllCards", ...) and are read through Tag (frmMain.Events_CardsAndTree.cs BeforeNodeDrop compares
 		// NewParentNode.Tag with "Units"; modDatabase_View_Change calls Tag.ToString() on them), while code
 		// that sets Tag (units: int id, folders: "folder") reads TagString.ToLower() on the same nodes.
 		// So each falls back to the other when it was not set itself.
