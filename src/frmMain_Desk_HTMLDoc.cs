@@ -90,8 +90,8 @@ namespace StudyProf_3._0
                 btnAlignFull.Checked = doc.queryCommandState("JustifyFull");
                 btnSubscript.Checked = doc.queryCommandState("Subscript");
                 btnSuperscript.Checked = doc.queryCommandState("Superscript");
-                string strFontProps = (doc.queryCommandValue("FontName")).ToString();
-                string strFontSizeProps = (doc.queryCommandValue("FontSize")).ToString();
+                string strFontProps = Convert.ToString(doc.queryCommandValue("FontName"));
+                string strFontSizeProps = Convert.ToString(doc.queryCommandValue("FontSize"));
                 bool match;
                 foreach (ComboItem thisFont in cmbFont.Items)
                 {
