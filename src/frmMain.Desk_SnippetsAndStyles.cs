@@ -330,8 +330,8 @@ namespace StudyProf_3._0
 			bool isJustifyRight = doc.queryCommandState("JustifyRight");
 			// queryCommandValue returns the state at the caret; a mixed selection can yield an
 			// empty or null value.
-			string strFontName = Convert.ToString((object)doc.queryCommandValue("FontName"));
-			string strFontSize = Convert.ToString((object)doc.queryCommandValue("FontSize"));
+			string strFontName = Convert.ToString(doc.queryCommandValue("FontName"));
+			string strFontSize = Convert.ToString(doc.queryCommandValue("FontSize"));
 			
 			// An empty font size means the selection has no single size, and a style cannot be
 			// built without one.
