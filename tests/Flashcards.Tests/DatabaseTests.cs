@@ -81,7 +81,6 @@ namespace Flashcards.Tests
             app.Do(f => worker.RunWorkerCompleted -= h);
         }
 
-        // 26
         [Fact]
         public void TreeNodesFilterTheGrid()
         {
@@ -137,7 +136,6 @@ namespace Flashcards.Tests
             row[3].Text = text;
         }
 
-        // 27
         [Fact]
         public void FullTextSearchFindsTitleAndCardText()
         {
@@ -164,7 +162,6 @@ namespace Flashcards.Tests
             Assert.DoesNotContain(none, found);
         }
 
-        // 28
         [Fact]
         public void QuickSearchBoxRunsTheFullTextSearch()
         {
@@ -177,7 +174,6 @@ namespace Flashcards.Tests
             Assert.Equal(new[] { card }, app.Grid());
         }
 
-        // 29
         [Fact]
         public void TrashRestoreAndDeletePermanently()
         {
@@ -203,7 +199,6 @@ namespace Flashcards.Tests
             Assert.False(File.Exists(front));
         }
 
-        // 30
         [Fact]
         public void MarkAndToggleSelectedCards()
         {
@@ -218,7 +213,6 @@ namespace Flashcards.Tests
             Assert.True((bool)Card(b)["Marked"]);
         }
 
-        // 31
         [Fact]
         public void CreateTagThenTagAndUntagCards()
         {
@@ -251,7 +245,6 @@ namespace Flashcards.Tests
             Assert.Equal(name, UnitNode(unit).Text);
         }
 
-        // 32
         [Fact]
         public void UnitQuickAddRenameRemoveCardsAndDelete()
         {
@@ -296,7 +289,6 @@ namespace Flashcards.Tests
             Assert.Null(UnitNode(unit));
         }
 
-        // 33
         [Fact]
         public void SetAndResetStudyFolder()
         {
@@ -312,7 +304,6 @@ namespace Flashcards.Tests
             Assert.Equal(DateTime.MaxValue, (DateTime)Card(card)["DueDate"]);
         }
 
-        // 34
         [Fact]
         public void PanicButtonShiftsDueDatesOfTheChosenUnit()
         {

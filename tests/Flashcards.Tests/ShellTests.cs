@@ -212,7 +212,7 @@ namespace Flashcards.Tests
             }
         }
 
-        // Job 8 (help) has no test: App_Help_Show swallows every error and shows nothing here.
+        // Help has no test: App_Help_Show swallows every error and shows nothing here.
 
         [Fact]
         public void CtrlF12PromptSwitchesBetatesterModeOn()
