@@ -496,9 +496,9 @@ namespace StudyProf_3._0
         {
             if ((dbSearchPanel.Visible))
             {
-                // The filter panel grows to the height the search panel asks for, plus
-                // intNewsItemsMax, but only while the search panel is visible.
-                panelDatabaseFilter.Height = dbSearchPanel.HeightNeeded + intNewsItemsMax;
+                // The filter panel grows to the height the search panel asks for, plus 10 pixels,
+                // but only while the search panel is visible.
+                panelDatabaseFilter.Height = dbSearchPanel.HeightNeeded + 10;
             }
         }
         #endregion

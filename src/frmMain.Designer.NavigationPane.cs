@@ -485,7 +485,7 @@ namespace StudyProf_3._0
             this.lblCardFolder.Name = "lblCardFolder";
             this.lblCardFolder.PaddingBottom = 4;
             this.lblCardFolder.PaddingLeft = 4;
-            this.lblCardFolder.PaddingTop = intNewsItemsMax;
+            this.lblCardFolder.PaddingTop = 10;
             this.superTooltip.SetSuperTooltip(this.lblCardFolder, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString("lblCardFolder.SuperTooltip"), resources.GetString("lblCardFolder.SuperTooltip1"), resources.GetString("lblCardFolder.SuperTooltip2"), null, null, ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject("lblCardFolder.SuperTooltip3")))));
             resources.ApplyResources(this.lblCardFolder, "lblCardFolder");
             // 
@@ -513,7 +513,7 @@ namespace StudyProf_3._0
             this.lblUnitActive.Name = "lblUnitActive";
             this.lblUnitActive.PaddingBottom = 4;
             this.lblUnitActive.PaddingLeft = 4;
-            this.lblUnitActive.PaddingTop = intNewsItemsMax;
+            this.lblUnitActive.PaddingTop = 10;
             this.superTooltip.SetSuperTooltip(this.lblUnitActive, new DevComponents.DotNetBar.SuperTooltipInfo(resources.GetString("lblUnitActive.SuperTooltip"), resources.GetString("lblUnitActive.SuperTooltip1"), resources.GetString("lblUnitActive.SuperTooltip2"), null, null, ((DevComponents.DotNetBar.eTooltipColor)(resources.GetObject("lblUnitActive.SuperTooltip3")))));
             resources.ApplyResources(this.lblUnitActive, "lblUnitActive");
             // 

@@ -42,7 +42,7 @@ namespace StudyProf_3._0 {
                 FlashCard _thisCard = this.MyCardBase.FlashCard_GetInfo(intLoopCardID);
                 if (_thisCard != null) {
                     intCountChecked++;
-                    intProgress = (((intTrialCardsMax / Math.Max(1, intCountAll)) * intCountChecked));
+                    intProgress = (((100 / Math.Max(1, intCountAll)) * intCountChecked));
                     this.bckgFullTextSearch.ReportProgress(intProgress);
 
                     // do the actual search:

@@ -472,10 +472,10 @@ namespace StudyProf_3._0
                     Dictionary<string, int> dictionary = new Dictionary<string, int>();
                     dictionary.Add("ID", 0x28);
                     dictionary.Add("Title", 200);
-                    dictionary.Add("ModificationDate", intTrialCardsMax);
-                    dictionary.Add("Type", intTrialCardsMax);
-                    dictionary.Add("CreationDate", intTrialCardsMax);
-                    dictionary.Add("FileSize", intTrialCardsMax);
+                    dictionary.Add("ModificationDate", 100);
+                    dictionary.Add("Type", 100);
+                    dictionary.Add("CreationDate", 100);
+                    dictionary.Add("FileSize", 100);
                     foreach (KeyValuePair<string, int> current in dictionary)
                     {
                         if (this.dgvMedia.Columns[current.Key].Visible)
@@ -502,7 +502,7 @@ namespace StudyProf_3._0
             this.btnFTSStart.Enabled = false;
             this.btnFTSCancel.Enabled = true;
             this.progbarFTS.Value = 0;
-            this.progbarFTS.Maximum = intTrialCardsMax;
+            this.progbarFTS.Maximum = 100;
             this.progbarFTS.Show();
             this.lblFTSStatus.Text = this.ResMan.GetString("strDatabase_Searching");
             this.lblFTSStatus.Location = new Point(0x214, 0x3d);

@@ -169,11 +169,11 @@ namespace StudyProf_3._0
                 int remainingWidth = Math.Min(_intDataGridViewMaxWidth, dgvDatabase.Width) - (dgvDatabase.RowHeadersVisible ? dgvDatabase.RowHeadersWidth : 0) - SystemInformation.VerticalScrollBarWidth - 2 - 16;
                 var ColumnsWidth = new Dictionary<string, int>();
                 ColumnsWidth.Add("ID", 40);
-                ColumnsWidth.Add("Folder", intTrialCardsMax);
-                ColumnsWidth.Add("ModificationDate", intTrialCardsMax);
-                ColumnsWidth.Add("CreationDate", intTrialCardsMax);
-                ColumnsWidth.Add("DueDate", intTrialCardsMax);
-                ColumnsWidth.Add("Creator", intTrialCardsMax);
+                ColumnsWidth.Add("Folder", 100);
+                ColumnsWidth.Add("ModificationDate", 100);
+                ColumnsWidth.Add("CreationDate", 100);
+                ColumnsWidth.Add("DueDate", 100);
+                ColumnsWidth.Add("Creator", 100);
                 ColumnsWidth.Add("FailCount", 30);
 
                 // Only visible columns use up space, so hiding a column widens Title by that

@@ -491,12 +491,12 @@ namespace StudyProf_3._0
         }
 
         /// <summary>
-        /// Clamps the factor between intNewsItemsMax and 300, applies it as a CSS zoom on the body,
+        /// Clamps the factor between 10 and 300, applies it as a CSS zoom on the body,
         /// and waits for the page to finish loading first.
         /// </summary>
         private void modStudy_FlashCard_ZoomApply(int _intFactor)
         {
-            _intFactor = Math.Min(Math.Max(_intFactor, (int)intNewsItemsMax), 300);
+            _intFactor = Math.Min(Math.Max(_intFactor, 10), 300);
 
             // do the zooming
             string strFactor = "zoom: " + _intFactor.ToString() + "%";
