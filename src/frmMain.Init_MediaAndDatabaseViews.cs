@@ -484,9 +484,9 @@ namespace StudyProf_3._0
                             num -= current.Value;
                         }
                     }
-                    // Description receives whatever width is left. This can be small or negative
-                    // when the grid is narrow, since no minimum is applied.
-                    this.dgvMedia.Columns["Description"].Width = num;
+                    // Description receives whatever width is left, but no less than its minimum
+                    // width, as the remainder can be small or negative when the grid is narrow.
+                    this.dgvMedia.Columns["Description"].Width = Math.Max(num, this.dgvMedia.Columns["Description"].MinimumWidth);
                 }
             }
         }
