@@ -79,7 +79,7 @@ namespace StudyProf_3._0
             this.webbrowser.AllowWebBrowserDrop = false;
             this.webbrowser.ContextMenuStrip = this.ctxWebBrowser;
             resources.ApplyResources(this.webbrowser, "webbrowser");
-            this.webbrowser.MinimumSize = new System.Drawing.Size(intAutoSaveAfter, intAutoSaveAfter);
+            this.webbrowser.MinimumSize = new System.Drawing.Size(20, 20);
             this.webbrowser.Name = "webbrowser";
             this.webbrowser.ScriptErrorsSuppressed = true;
             this.webbrowser.TabStop = false;
@@ -578,7 +578,7 @@ namespace StudyProf_3._0
             // 
             this.lstSnippets.FormattingEnabled = true;
             resources.ApplyResources(this.lstSnippets, "lstSnippets");
-            this.lstSnippets.MinimumSize = new System.Drawing.Size(244, intTrialCardsMax);
+            this.lstSnippets.MinimumSize = new System.Drawing.Size(244, 100);
             this.lstSnippets.Name = "lstSnippets";
             this.lstSnippets.Sorted = true;
             this.lstSnippets.SelectedIndexChanged += new System.EventHandler(this.lstSnippets_SelectedIndexChanged);
@@ -682,7 +682,7 @@ namespace StudyProf_3._0
             // 
             this.lstStyles.FormattingEnabled = true;
             resources.ApplyResources(this.lstStyles, "lstStyles");
-            this.lstStyles.MinimumSize = new System.Drawing.Size(244, intTrialCardsMax);
+            this.lstStyles.MinimumSize = new System.Drawing.Size(244, 100);
             this.lstStyles.Name = "lstStyles";
             this.lstStyles.Sorted = true;
             this.lstStyles.SelectedIndexChanged += new System.EventHandler(this.lstStyles_SelectedIndexChanged);

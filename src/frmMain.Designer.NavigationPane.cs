@@ -413,7 +413,7 @@ namespace StudyProf_3._0
             this.cmbUnitActive.DropDownHeight = 300;
             this.cmbUnitActive.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             resources.ApplyResources(this.cmbUnitActive, "cmbUnitActive");
-            this.cmbUnitActive.MinimumSize = new System.Drawing.Size(184, intAutoSaveAfter);
+            this.cmbUnitActive.MinimumSize = new System.Drawing.Size(184, 20);
             this.cmbUnitActive.Name = "cmbUnitActive";
             this.cmbUnitActive.Nodes.AddRange(new DevComponents.AdvTree.Node[] {
             this.nodeActiveUnitBase});

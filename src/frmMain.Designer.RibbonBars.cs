@@ -895,13 +895,13 @@ namespace StudyProf_3._0
 		                0,
 		                0,
 		                0});
-		    this.numImageWidth.MaximumSize = new System.Drawing.Size(intNewsFeedErrorRetryAfter, 0);
+		    this.numImageWidth.MaximumSize = new System.Drawing.Size(60, 0);
 		    this.numImageWidth.Minimum = new decimal(new int[] {
 		                1,
 		                0,
 		                0,
 		                0});
-		    this.numImageWidth.MinimumSize = new System.Drawing.Size(intNewsFeedErrorRetryAfter, 0);
+		    this.numImageWidth.MinimumSize = new System.Drawing.Size(60, 0);
 		    this.numImageWidth.Name = "numImageWidth";
 		    this.numImageWidth.Value = new decimal(new int[] {
 		                1,
@@ -918,13 +918,13 @@ namespace StudyProf_3._0
 		                0,
 		                0,
 		                0});
-		    this.numImageHeight.MaximumSize = new System.Drawing.Size(intNewsFeedErrorRetryAfter, 0);
+		    this.numImageHeight.MaximumSize = new System.Drawing.Size(60, 0);
 		    this.numImageHeight.Minimum = new decimal(new int[] {
 		                1,
 		                0,
 		                0,
 		                0});
-		    this.numImageHeight.MinimumSize = new System.Drawing.Size(intNewsFeedErrorRetryAfter, 0);
+		    this.numImageHeight.MinimumSize = new System.Drawing.Size(60, 0);
 		    this.numImageHeight.Name = "numImageHeight";
 		    this.numImageHeight.Value = new decimal(new int[] {
 		                1,
@@ -963,7 +963,7 @@ namespace StudyProf_3._0
 		    // 
 		    resources.ApplyResources(this.numImageBorder, "numImageBorder");
 		    this.numImageBorder.Maximum = new decimal(new int[] {
-		                intNewsItemsMax,
+		                10,
 		                0,
 		                0,
 		                0});

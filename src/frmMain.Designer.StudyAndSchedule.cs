@@ -333,7 +333,7 @@ namespace StudyProf_3._0
             this.webbrowserStudy.AllowWebBrowserDrop = false;
             resources.ApplyResources(this.webbrowserStudy, "webbrowserStudy");
             this.webbrowserStudy.IsWebBrowserContextMenuEnabled = false;
-            this.webbrowserStudy.MinimumSize = new System.Drawing.Size(intAutoSaveAfter, intAutoSaveAfter);
+            this.webbrowserStudy.MinimumSize = new System.Drawing.Size(20, 20);
             this.webbrowserStudy.Name = "webbrowserStudy";
             this.webbrowserStudy.WebBrowserShortcutsEnabled = false;
             // 
@@ -361,7 +361,7 @@ namespace StudyProf_3._0
             this.labelX5.PaddingBottom = 4;
             this.labelX5.PaddingLeft = 4;
             this.labelX5.PaddingRight = 4;
-            this.labelX5.PaddingTop = intNewsItemsMax;
+            this.labelX5.PaddingTop = 10;
             this.labelX5.TextAlignment = System.Drawing.StringAlignment.Center;
             this.labelX5.WordWrap = true;
             // 
@@ -606,7 +606,7 @@ namespace StudyProf_3._0
             this.dateInputSchedule.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
             this.dateInputSchedule.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
             this.dateInputSchedule.MonthCalendar.CommandsBackgroundStyle.Class = "";
-            this.dateInputSchedule.MonthCalendar.DisplayMonth = new System.DateTime(2009, intNewsItemsMax, 1, 0, 0, 0, 0);
+            this.dateInputSchedule.MonthCalendar.DisplayMonth = new System.DateTime(2009, 10, 1, 0, 0, 0, 0);
             this.dateInputSchedule.MonthCalendar.FirstDayOfWeek = System.DayOfWeek.Monday;
             this.dateInputSchedule.MonthCalendar.MarkedDates = ((System.DateTime[])(resources.GetObject("dateInputSchedule.MonthCalendar.MarkedDates")));
             this.dateInputSchedule.MonthCalendar.MonthlyMarkedDates = ((System.DateTime[])(resources.GetObject("dateInputSchedule.MonthCalendar.MonthlyMarkedDates")));

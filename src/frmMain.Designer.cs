@@ -684,7 +684,7 @@ namespace StudyProf_3._0
             resources.ApplyResources(this.dgvMiniMedia, "dgvMiniMedia");
             this.dgvMiniMedia.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
             this.dgvMiniMedia.HighlightSelectedColumnHeaders = false;
-            this.dgvMiniMedia.MinimumSize = new System.Drawing.Size(234, (int)intTrialCardsMax);
+            this.dgvMiniMedia.MinimumSize = new System.Drawing.Size(234, 100);
             this.dgvMiniMedia.Name = "dgvMiniMedia";
             this.dgvMiniMedia.ReadOnly = true;
             this.dgvMiniMedia.RowHeadersVisible = false;
@@ -698,7 +698,7 @@ namespace StudyProf_3._0
 
             this.txtDeskMediaSearchFilter.Border.Class = "TextBoxBorder";
             resources.ApplyResources(this.txtDeskMediaSearchFilter, "txtDeskMediaSearchFilter");
-            this.txtDeskMediaSearchFilter.MinimumSize = new System.Drawing.Size(160, (int)intAutoSaveAfter);
+            this.txtDeskMediaSearchFilter.MinimumSize = new System.Drawing.Size(160, 20);
             this.txtDeskMediaSearchFilter.Name = "txtDeskMediaSearchFilter";
             this.txtDeskMediaSearchFilter.TextChanged += new System.EventHandler(this.txtDeskMediaSearchFilter_TextChanged);
 

@@ -54,7 +54,7 @@ namespace StudyProf_3._0
 
 		private void btnHelp_Click(System.Object sender, System.EventArgs e)
 		{
-			App_Help_Show(intNewsItemsMax, this);
+			App_Help_Show(10, this);
 		} // btnHelp_Click()
 
 		/// <summary>
@@ -106,7 +106,7 @@ namespace StudyProf_3._0
 
 		private void btnStudyProfIntroduction_Click(System.Object sender, System.EventArgs e)
 		{
-			App_Help_Show(intAutoSaveAfter, this);
+			App_Help_Show(20, this);
 		} // btnStudyProfIntroduction_Click()
 
 		private void btnHelpStudyReview_Click(System.Object sender, System.EventArgs e)

@@ -341,8 +341,8 @@ namespace StudyProf_3._0 {
         private void itmpanelDesk_SizeChanged(object sender, System.EventArgs e) {
             int intBestSize = this.itmpanelDesk.Width;
             this.btnCardFlip.FixedSize = new System.Drawing.Size(Math.Max((intBestSize - 5) - this.btnCardFlag.Size.Width, 50), 50);
-            this.cmbCardFolder.Size = new System.Drawing.Size(Math.Max(intBestSize - 6, 150), intTrialMax);
-            this.cmbUnitActive.Size = new System.Drawing.Size(Math.Max(intBestSize - 6, 150), intTrialMax);
+            this.cmbCardFolder.Size = new System.Drawing.Size(Math.Max(intBestSize - 6, 150), 21);
+            this.cmbUnitActive.Size = new System.Drawing.Size(Math.Max(intBestSize - 6, 150), 21);
         }
         private void btnImportExportArticles_Click(object sender, System.EventArgs e) {
             this.App_Dialog_DataExchange();

@@ -75,8 +75,8 @@ namespace StudyProf_3._0
         private void expSplitter_DoubleClick(object sender, EventArgs e)
         {
             this.panelNavigation.Expanded = true;
-            // A double-click always restores the panel to a fixed width of 0xc3 pixels.
-            this.panelNavigation.Width = 0xc3;
+            // A double-click always restores the panel to a fixed width of 195 pixels.
+            this.panelNavigation.Width = 195;
         }
 
         private void expSplitter_SplitterMoved(object sender, SplitterEventArgs e)
@@ -388,7 +388,7 @@ namespace StudyProf_3._0
             {
                 DataGridViewImageColumn column = new DataGridViewImageColumn(false);
                 column.Name = "StatusIcon";
-                column.Width = intAutoSaveAfter;
+                column.Width = 20;
                 column.HeaderText = "";
                 column.ToolTipText = this.ResMan.GetString("strMedia_ImageCol_StatusIcon");
                 column.DefaultCellStyle.NullValue = null;
@@ -466,11 +466,11 @@ namespace StudyProf_3._0
                 {
                     // The space left for Description is the visible grid width, capped at
                     // _intDataGridViewMaxWidth, minus the row headers, the vertical scrollbar and
-                    // a 0x18 (24 pixel) margin. Each visible fixed-width column is then subtracted
+                    // a 24 pixel margin. Each visible fixed-width column is then subtracted
                     // from it.
-                    int num = ((Math.Min(_intDataGridViewMaxWidth, this.dgvMedia.Width) - (this.dgvMedia.RowHeadersVisible ? this.dgvMedia.RowHeadersWidth : 0)) - SystemInformation.VerticalScrollBarWidth) - 0x18;
+                    int remainingWidth = ((Math.Min(_intDataGridViewMaxWidth, this.dgvMedia.Width) - (this.dgvMedia.RowHeadersVisible ? this.dgvMedia.RowHeadersWidth : 0)) - SystemInformation.VerticalScrollBarWidth) - 24;
                     Dictionary<string, int> dictionary = new Dictionary<string, int>();
-                    dictionary.Add("ID", 0x28);
+                    dictionary.Add("ID", 40);
                     dictionary.Add("Title", 200);
                     dictionary.Add("ModificationDate", 100);
                     dictionary.Add("Type", 100);
@@ -481,12 +481,12 @@ namespace StudyProf_3._0
                         if (this.dgvMedia.Columns[current.Key].Visible)
                         {
                             this.dgvMedia.Columns[current.Key].Width = current.Value;
-                            num -= current.Value;
+                            remainingWidth -= current.Value;
                         }
                     }
                     // Description receives whatever width is left, but no less than its minimum
                     // width, as the remainder can be small or negative when the grid is narrow.
-                    this.dgvMedia.Columns["Description"].Width = Math.Max(num, this.dgvMedia.Columns["Description"].MinimumWidth);
+                    this.dgvMedia.Columns["Description"].Width = Math.Max(remainingWidth, this.dgvMedia.Columns["Description"].MinimumWidth);
                 }
             }
         }
@@ -505,7 +505,7 @@ namespace StudyProf_3._0
             this.progbarFTS.Maximum = 100;
             this.progbarFTS.Show();
             this.lblFTSStatus.Text = this.ResMan.GetString("strDatabase_Searching");
-            this.lblFTSStatus.Location = new Point(0x214, 0x3d);
+            this.lblFTSStatus.Location = new Point(532, 61);
             this.lblFTSStatus.Show();
             // The current time is stored as the search hash, so each new search gets a fresh value
             // that distinguishes it from earlier runs.

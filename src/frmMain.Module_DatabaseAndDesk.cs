@@ -278,14 +278,13 @@ namespace StudyProf_3._0
             if (lblDeskToolTip == null || lblDeskToolTip.IsDisposed) {
                 lblDeskToolTip = new LabelX();
                 lblDeskToolTip.BackColor = System.Drawing.Color.FromArgb(255, 160, 180);
-                // With intNewsItemsMax at 10, the label is 130 by 80 px with 10 px padding on
-                // every side.
-                lblDeskToolTip.Size = new Size(13 * intNewsItemsMax, 8 * intNewsItemsMax);
+                // The label is 130 by 80 px with 10 px padding on every side.
+                lblDeskToolTip.Size = new Size(130, 80);
                 lblDeskToolTip.ImagePosition = eImagePosition.Top;
-                lblDeskToolTip.PaddingTop = intNewsItemsMax;
-                lblDeskToolTip.PaddingLeft = intNewsItemsMax;
-                lblDeskToolTip.PaddingRight = intNewsItemsMax;
-                lblDeskToolTip.PaddingBottom = intNewsItemsMax;
+                lblDeskToolTip.PaddingTop = 10;
+                lblDeskToolTip.PaddingLeft = 10;
+                lblDeskToolTip.PaddingRight = 10;
+                lblDeskToolTip.PaddingBottom = 10;
                 lblDeskToolTip.WordWrap = true;
                 lblDeskToolTip.BorderType = DevComponents.DotNetBar.eBorderType.Bump;
                 lblDeskToolTip.BackgroundStyle.BorderColor = System.Drawing.Color.DarkRed;

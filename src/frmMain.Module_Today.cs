@@ -209,8 +209,7 @@ namespace StudyProf_3._0
                 }
             }
 
-            // Units with the most due cards come first. The cap on shown units reuses
-            // intNewsItemsMax.
+            // Units with the most due cards come first, and at most 10 are shown.
             IEnumerable<int> dctSortByValue = from entry in dct orderby entry.Value descending select entry.Key;
 
             int intItemsCount = 0;
@@ -219,7 +218,7 @@ namespace StudyProf_3._0
             {
                 intItemsCount++;
 
-                if (intItemsCount > intNewsItemsMax)
+                if (intItemsCount > 10)
                     break;
 
                 CardBase.UnitInfoStruct uis = this.MyCardBase.Unit_GetInfo(entry);

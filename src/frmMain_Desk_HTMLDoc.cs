@@ -386,7 +386,7 @@ namespace StudyProf_3._0
         {
             /* apply zoom factor to currently displayed text */
 
-            _intFactor = Math.Min(Math.Max(_intFactor, intNewsItemsMax), 300); /* limit zoom factor */
+            _intFactor = Math.Min(Math.Max(_intFactor, 10), 300); /* limit zoom factor */
             // For a slider value of 150 this produces the inline style "zoom: 150%;"; the value is
             // capped at 300.
             string strZoomInlineStyle = "zoom: " + _intFactor.ToString() + "%;";
