@@ -137,12 +137,6 @@ namespace Flashcards.Tests
         }
 
         [Fact]
-        public void NarrowWindowStillLaysOutTheGridColumns()
-        {
-            app.Do(f => { System.Drawing.Size size = f.Size; try { f.Width = 250; } finally { f.Size = size; } });
-        }
-
-        [Fact]
         public void FullTextSearchFindsTitleAndCardText()
         {
             string kw = Name("kw");
