@@ -38,7 +38,6 @@ namespace StudyProf_3._0
                     dsReturnDataSet.Tables["Import"].Rows.Add(fields);
 
                 }
-                parser.Close();
                 return dsReturnDataSet;
             } catch (Exception ex)
             {
