@@ -319,8 +319,9 @@ namespace StudyProf_3._0
             {
                 // The flag image is set only when it differs from the Marked value. This avoids
                 // assigning the cell on every formatting pass, and non-boolean values, such as
-                // those seen while loading, are skipped.
-                if (dgvDatabase.Rows[e.RowIndex].Cells["Marked"].Value != null && dgvDatabase.Rows[e.RowIndex].Cells["Marked"].Value.GetType().ToString().Equals("System.Boolean"))
+                // those seen while loading, are skipped, as is a paint while the grid is rebound
+                // and its bound columns are gone.
+                if (dgvDatabase.Columns.Contains("Marked") && dgvDatabase.Rows[e.RowIndex].Cells["Marked"].Value != null && dgvDatabase.Rows[e.RowIndex].Cells["Marked"].Value.GetType().ToString().Equals("System.Boolean"))
                 {
                     DataGridViewImageCell dgvimgcell = (DataGridViewImageCell)dgvDatabase["MarkingFlag", e.RowIndex];
                     if ((bool)dgvDatabase.Rows[e.RowIndex].Cells["Marked"].Value == true && dgvimgcell.Value == null) // if marked, add a flag-image
