@@ -1,5 +1,5 @@
 // Stand-in for the DotNetBar ExpandablePanel: a panel with a title bar (TitleText, or Text) that
-// collapses to the title and expands again (expand button, or a title click with ExpandOnTitleClick),
+// collapses to the title (its controls hidden) and expands again (expand button, or a title click with ExpandOnTitleClick),
 // raising ExpandedChanged; plus its delegate and event-args.
 using System;
 using System.Drawing;
@@ -53,6 +53,7 @@ namespace DevComponents.DotNetBar
 					Height = TitleHeight;
 				}
 				else if (!ExpandedBounds.IsEmpty) Height = ExpandedBounds.Height;
+				foreach (Control c in Controls) c.Visible = value;
 				Invalidate();
 				if (ExpandedChanged != null) ExpandedChanged(this, new ExpandedChangeEventArgs());
 			}
