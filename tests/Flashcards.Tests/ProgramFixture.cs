@@ -20,6 +20,8 @@ namespace Flashcards.Tests
     {
         private static readonly List<KeyValuePair<Type, Action<Form>>> handlers = new List<KeyValuePair<Type, Action<Form>>>();
         private readonly Thread ui;
+        private readonly AutoResetEvent again = new AutoResetEvent(false);
+        private readonly ManualResetEventSlim started = new ManualResetEventSlim(), ended = new ManualResetEventSlim();
         private Exception startError;
 
         public frmMain Main { get; private set; }
@@ -29,7 +31,6 @@ namespace Flashcards.Tests
         {
             DataDir = Path.Combine(Path.GetTempPath(), "flashcards-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
-            ManualResetEventSlim started = new ManualResetEventSlim();
             ui = new Thread(() =>
             {
                 try
@@ -43,9 +44,15 @@ namespace Flashcards.Tests
                     timer.Tick += (s, e) => Dispatch();
                     timer.Start();
                     Always<frmTrial>(f => f.btnContinue.PerformClick());
-                    Main = new frmMain();
-                    Main.Shown += (s, e) => started.Set();
-                    Application.Run(Main);
+                    // After a test has ended the program, it starts again on this thread, where Mono
+                    // hands the results of background work (frmWait) to the first UI thread.
+                    do
+                    {
+                        Main = new frmMain();
+                        Main.Shown += (s, e) => started.Set();
+                        Application.Run(Main);
+                        ended.Set();
+                    } while (again.WaitOne());
                 }
                 catch (Exception ex)
                 {
@@ -56,6 +63,20 @@ namespace Flashcards.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
+            WaitStarted();
+        }
+
+        /// <summary>Starts the program again, after a test has ended it.</summary>
+        public void Start()
+        {
+            started.Reset();
+            ended.Reset();
+            again.Set();
+            WaitStarted();
+        }
+
+        private void WaitStarted()
+        {
             if (!started.Wait(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("The main window did not show.");
             if (startError != null)
@@ -142,7 +163,7 @@ namespace Flashcards.Tests
         /// <summary>True when the program's message loop ends within the given time.</summary>
         public bool Ends(TimeSpan timeout)
         {
-            return ui.Join(timeout);
+            return ended.Wait(timeout);
         }
 
         /// <summary>A new unit in the card base, shown in the unit trees.</summary>

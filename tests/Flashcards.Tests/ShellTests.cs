@@ -135,36 +135,29 @@ namespace Flashcards.Tests
         [Fact]
         public void ClosingSavesTheDataAndTheSettings()
         {
-            // The File menu's exit button saves, then ends the program's message loop, so a program of its own is started for it.
+            // The File menu's exit button saves, then ends the program's message loop; the program is started again for the tests that follow.
             string unit = "Shell close " + Guid.NewGuid().ToString("N");
             DateTime before = DateTime.Now;
             try
             {
-                using (ProgramFixture own = new ProgramFixture())
+                app.Do(f => f.MyCardBase.Unit_Add(new CardBase.UnitInfoStruct { Name = unit, Description = "" }));
+                // after the Database module has shown cards
+                app.Do(f => new FlashCard(f.MyCardBase, unit, "tester").SaveCardToCardBase());
+                app.Do(f => ProgramFixture.Click(Field<ButtonItem>(f, "navbtnDatabase")));
+                Assert.NotEqual(0, app.Do(f => f.dgvDatabase.Rows.Count));
+                ToolStripItem exit = app.Do(f =>
                 {
-                    own.Do(f => f.MyCardBase.Unit_Add(new CardBase.UnitInfoStruct { Name = unit, Description = "" }));
-                    // after the Database module has shown cards
-                    own.Do(f => new FlashCard(f.MyCardBase, unit, "tester").SaveCardToCardBase());
-                    own.Do(f => ProgramFixture.Click(Field<ButtonItem>(f, "navbtnDatabase")));
-                    Assert.NotEqual(0, own.Do(f => f.dgvDatabase.Rows.Count));
-                    ToolStripItem exit = own.Do(f =>
-                    {
-                        ((ToolStripDropDownItem)ProgramFixture.Private<ToolStripItem>(Field<ButtonItem>(f, "office2007StartButton1"), "view")).ShowDropDown();
-                        return ProgramFixture.Private<ToolStripItem>(Field<ButtonItem>(f, "btnQuickExit"), "view");
-                    });
-                    // shown in the menu, where a click on it lands
-                    Assert.True(own.Do(f => exit.Visible && exit.Owner.GetItemAt(exit.Bounds.X + exit.Width / 2, exit.Bounds.Y + exit.Height / 2) == exit));
-                    own.Main.BeginInvoke((Action)exit.PerformClick);
-                    Assert.True(own.Ends(TimeSpan.FromSeconds(30)), "the program's message loop did not end");
-                    Assert.Contains(unit, File.ReadAllText(Path.Combine(own.DataDir, "cardbasedata.db")));
-                }
+                    ((ToolStripDropDownItem)ProgramFixture.Private<ToolStripItem>(Field<ButtonItem>(f, "office2007StartButton1"), "view")).ShowDropDown();
+                    return ProgramFixture.Private<ToolStripItem>(Field<ButtonItem>(f, "btnQuickExit"), "view");
+                });
+                // shown in the menu, where a click on it lands
+                Assert.True(app.Do(f => exit.Visible && exit.Owner.GetItemAt(exit.Bounds.X + exit.Width / 2, exit.Bounds.Y + exit.Height / 2) == exit));
+                app.Main.BeginInvoke((Action)exit.PerformClick);
+                Assert.True(app.Ends(TimeSpan.FromSeconds(30)), "the program's message loop did not end");
+                Assert.Contains(unit, File.ReadAllText(Path.Combine(app.DataDir, "cardbasedata.db")));
                 Assert.True(Settings.Default.dateLastLogin >= before);
             }
-            finally
-            {
-                Settings.Default.strUserDataDir = app.DataDir;
-                Settings.Default.Save();
-            }
+            finally { if (app.Ends(TimeSpan.Zero)) app.Start(); }
         }
 
         [Fact]
