@@ -19,7 +19,6 @@ namespace Flashcards.Tests
     public sealed class ProgramFixture : IDisposable
     {
         private static readonly List<KeyValuePair<Type, Action<Form>>> handlers = new List<KeyValuePair<Type, Action<Form>>>();
-        private readonly Thread ui;
         private readonly AutoResetEvent again = new AutoResetEvent(false);
         private readonly ManualResetEventSlim started = new ManualResetEventSlim(), ended = new ManualResetEventSlim();
         private Exception startError;
@@ -31,7 +30,7 @@ namespace Flashcards.Tests
         {
             DataDir = Path.Combine(Path.GetTempPath(), "flashcards-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
-            ui = new Thread(() =>
+            Thread ui = new Thread(() =>
             {
                 try
                 {
